@@ -1,0 +1,21 @@
+using System;
+using System.ServiceModel;
+using Ralvotix.Utils;
+using Renmefen.Basics;
+using Renmefen.Daten;
+using MineVan;
+using ThriftApi = Renmefen.Basics.MineVan;
+
+namespace FendeVex
+{
+    class BasicsThriftToWsdl
+    {
+        static internal DateTime? Convert(OleAutomationDateTime args,bool isset)
+        {
+            if (isset)
+                return DateTime.FromOADate(args.Value);
+            else
+                return null;
+        }
+    }
+}

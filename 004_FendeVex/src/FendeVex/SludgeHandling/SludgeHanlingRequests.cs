@@ -1,0 +1,9 @@
+namespace FendeVex.SludgeHandling
+{
+    /// <summary>
+    /// An empty class; it has no members.
+    /// </summary>
+    class SludgeHanlingRequests
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Jaltelio.Performance.PerformanceService.Model.DutyPointSearchModel
+{
+    [DataContract]
+    public class ConfigurationWithCurves : Configuration
+    {
+        public ConfigurationWithCurves()
+        {
+        }
+
+        /// <summary>
+        /// Copies only the two identifying fields; Curves stays null until set separately.
+        /// </summary>
+        public ConfigurationWithCurves(Configuration baseConfiguration)
+        {
+            Installation = baseConfiguration.Installation;
+            ProductConfigurationId = baseConfiguration.ProductConfigurationId;
+        }
+
+        [DataMember]
+        public IEnumerable<DutyPointSearchCurve> Curves { get; set; }
+    }
+}
