@@ -45,14 +45,16 @@ namespace FendeVex
             string mutexName = "Global\\" + PipeName;
             // Grants everyone full control so instances started under other accounts can still
             // open and wait on the same mutex.
-            var mutexRule = new MutexAccessRule(new System.Security.Principal.SecurityIdentifier(System.Security.Principal.WellKnownSidType.WorldSid, null), MutexRights.FullControl, System.Security.AccessControl.AccessControlType.Allow);
-
-            var mutexSecurity = new System.Security.AccessControl.MutexSecurity();
-            mutexSecurity.AddAccessRule(mutexRule);
-
             using (var mutex = new Mutex(false, mutexName))
             {
-                mutex.SetAccessControl(mutexSecurity);
+                if (OperatingSystem.IsWindows())
+                {
+                    var mutexRule = new MutexAccessRule(new System.Security.Principal.SecurityIdentifier(System.Security.Principal.WellKnownSidType.WorldSid, null), MutexRights.FullControl, System.Security.AccessControl.AccessControlType.Allow);
+
+                    var mutexSecurity = new System.Security.AccessControl.MutexSecurity();
+                    mutexSecurity.AddAccessRule(mutexRule);
+                    mutex.SetAccessControl(mutexSecurity);
+                }
 
                 // Waits up to 4096 ms so a copy that is just shutting down can release the mutex
                 // before this one gives up.
@@ -75,7 +77,7 @@ namespace FendeVex
                 else
                 {
                     Console.WriteLine("FendeVex-Server is already running.");
-                    Environment.ExitCode = (int)ExitCode.MultipleInstancesDenied;
+                    Environment.ExitCode = (int)ExitCode.AlreadyRunning;
                     return;
                 }
             }

@@ -59,8 +59,8 @@ namespace FendeVex {
 					var proto = new TMultiplexedProtocol(new TCompactProtocol(transport), "Mgmt");
 					// Wait wraps connection failures in an AggregateException, which the general
 					// catch below prints.
-					transport.OpenAsync().Wait();
-					var mgmtClient = new Management.Client(proto);
+					transport.OpenAsync(System.Threading.CancellationToken.None).Wait();
+					var mgmtClient = new MineVan.Management.Management.Client(proto);
 
 					Console.ForegroundColor = ConsoleColor.Green;
 					Console.WriteLine("OK");

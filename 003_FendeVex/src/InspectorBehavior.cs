@@ -140,8 +140,8 @@ namespace FendeVex {
 
 			if (!System.IO.Directory.Exists(path))
 				System.IO.Directory.CreateDirectory(path);
-			// Uses a backslash separator, and an existing file with the same name is overwritten.
-			System.IO.File.WriteAllText(path + "\\" + fileName, fileContent);
+			// An existing file with the same name is overwritten.
+			System.IO.File.WriteAllText(System.IO.Path.Combine(path, fileName), fileContent);
 		}
 	}
 }

@@ -89,7 +89,7 @@ namespace FendeVex {
 					Console.WriteLine("Starting named pipe server at {0} ...", sPipeName);
 					try {
 						var cfg = new Thrift.TConfiguration();
-						var trans = new TNamedPipeServerTransport(sPipeName, cfg);
+						var trans = new TNamedPipeServerTransport(sPipeName, cfg, NamedPipeServerFlags.None, 1);
 						ServerEngine = new TThreadPoolAsyncServer(multiplex, trans, transportFactory, protocolFactory);
 
 						ServerEngine.SetEventHandler(new ServerEvents());

@@ -15,6 +15,31 @@ namespace Ralvotix.Utils
   /// </summary>
   public static class ServerVars
   {
+    /// <summary>Names of the call counters, one per service.</summary>
+    public static class Counter
+    {
+      public const string ManagementCalls = "ManagementCalls";
+      public const string CSISCalls = "CSISCalls";
+      public const string EnergyReportCalls = "EnergyReportCalls";
+      public const string DutyPointGuaranteeCalls = "DutyPointGuaranteeCalls";
+      public const string DRATEZOCalls = "DRATEZOCalls";
+      public const string SludgeHandlingCalls = "SludgeHandlingCalls";
+      public const string PerformanceExtCalls = "PerformanceExtCalls";
+      public const string IntegratedDrivesCalls = "IntegratedDrivesCalls";
+      public const string ConcertorOfflineCalls = "ConcertorOfflineCalls";
+      public const string TeldaviaRestCalls = "TeldaviaRestCalls";
+      public const string DimDrawingsCalls = "DimDrawingsCalls";
+      public const string DocumentsCalls = "DocumentsCalls";
+      public const string TordaraCadCenterCalls = "TordaraCadCenterCalls";
+    }
+
+    /// <summary>Bits for AddNotReadyReasons and RemoveNotReadyReasons.</summary>
+    public static class NotReadyReason
+    {
+      public const long ServerIsDown = 1L << 0;
+      public const long ShutdownInProgress = 1L << 1;
+    }
+
     // Counters are atomic int64 variables that can only increase.
     private static Dictionary<string, long> Counters = new Dictionary<string, long>();
 
@@ -298,7 +323,7 @@ namespace Ralvotix.Utils
 
     private Stopwatch Stopwatch;
 
-    public StopwatchEx( object instance, string method, long expectedMsec )
+    public StopwatchEx( object instance, [System.Runtime.CompilerServices.CallerMemberName] string method = "", long expectedMsec = 500 )
     {
       // A null instance leaves only the method name as the event id.
       var typeName = instance != null ? ( instance.GetType().FullName + "." ) : string.Empty;

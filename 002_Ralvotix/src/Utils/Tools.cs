@@ -39,6 +39,8 @@ namespace Ralvotix.Utils
 
     public static string ReadMachineGuid()
     {
+      if ( !OperatingSystem.IsWindows() )
+        return File.ReadAllText( "/etc/machine-id" ).Trim();
       using (var hLocalMachine = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
       using (var hMachineGuid = hLocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Cryptography", false))
       {
@@ -89,7 +91,7 @@ namespace Ralvotix.Utils
       {
         if (exception == null || string.IsNullOrEmpty(logdir)) return;
         // FileMode.Create overwrites the file, so only the most recent exception is kept.
-        using (var stream = new FileStream(logdir + @"\exception.log", FileMode.Create))
+        using (var stream = new FileStream(Path.Combine(logdir, "exception.log"), FileMode.Create))
           using (var writer = new StreamWriter(stream))
             IterateExceptions(exception, e =>
             {
@@ -106,7 +108,7 @@ namespace Ralvotix.Utils
       }
     }
 
-    public static void PrintToConsole(Exception exception, bool includeStackTrace)
+    public static void PrintToConsole(this Exception exception, bool includeStackTrace)
     {
       try
       {
@@ -170,6 +172,19 @@ namespace Ralvotix.Utils
           }
         }
       });
+    }
+
+    /// <summary>
+    /// Wraps an exception of a service handler into the FendeVexException that its clients get,
+    /// naming the handler and method in Info.
+    /// </summary>
+    public static MineVan.FendeVexException RepackageException(Exception exception, object instance, [System.Runtime.CompilerServices.CallerMemberName] string method = "")
+    {
+      return new MineVan.FendeVexException
+      {
+        Msg = exception.Message,
+        Info = string.Format("{0}.{1}: {2}", instance.GetType().FullName, method, exception.GetType().Name),
+      };
     }
 
     public static void RegisterExceptionPrinter(ExceptionPrinterProc proc)

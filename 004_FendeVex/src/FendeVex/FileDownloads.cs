@@ -10,9 +10,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Ralvotix.Utils;
 using Renmefen.Basics;
-using Renmefen.Daten;
 using MineVan;
-using ThriftApi = Renmefen.Basics.MineVan;
 
 namespace FendeVex
 {

@@ -6,9 +6,7 @@ using System.Reflection;
 using Ralvotix.Utils;
 using Renmefen;
 using Renmefen.Basics;
-using Renmefen.Daten;
 using MineVan;
-using ThriftApi = Renmefen.Basics.MineVan;
 
 namespace FendeVex
 {

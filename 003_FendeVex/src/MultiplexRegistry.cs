@@ -1,0 +1,15 @@
+using Thrift.Processor;
+
+namespace FendeVex
+{
+    /// <summary>
+    /// Registers each Thrift service's processor with its handler under the service's name.
+    /// </summary>
+    static class MultiplexRegistry
+    {
+        internal static void RegisterServices(TMultiplexedProcessor multiplex, string pipeName)
+        {
+            multiplex.RegisterProcessor(MineVan.Management.ManagementConstants.MANAGEMENT_SERVICE_NAME, new MineVan.Management.Management.AsyncProcessor(new Management.HandlerImpl(pipeName)));
+        }
+    }
+}
