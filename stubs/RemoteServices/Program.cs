@@ -7,5 +7,6 @@ var builder = WebApplication.CreateBuilder();
 builder.Logging.ClearProviders();
 builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
 var app = builder.Build();
+// Each stand-in service maps its endpoints here.
 
 app.Run();

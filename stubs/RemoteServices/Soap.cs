@@ -13,12 +13,22 @@ static class Soap
 {
     public static readonly XNamespace Env = "http://schemas.xmlsoap.org/soap/envelope/";
 
+    static readonly Dictionary<string, Dictionary<string, Func<XElement, XElement>>> Endpoints = new();
+
     /// <summary>
     /// Answers POSTs to path: the SOAPAction header picks the handler, which gets the body's
     /// element and returns the reply element. An unknown action or a SoapFault answers a fault.
+    /// Several calls for one path add their actions to the same endpoint.
     /// </summary>
-    public static void MapSoap(this WebApplication app, string path, Dictionary<string, Func<XElement, XElement>> actions)
+    public static void MapSoap(this WebApplication app, string path, Dictionary<string, Func<XElement, XElement>> handlers)
     {
+        if (Endpoints.TryGetValue(path, out var known))
+        {
+            foreach (var handler in handlers)
+                known.Add(handler.Key, handler.Value);
+            return;
+        }
+        var actions = Endpoints[path] = new Dictionary<string, Func<XElement, XElement>>(handlers);
         app.MapPost(path, async context =>
         {
             var action = context.Request.Headers["SOAPAction"].ToString().Trim('"');
