@@ -91,6 +91,24 @@ namespace Jaltelio.Performance.PerformanceService.Extensions
         }
 
         /// <summary>
+        /// Creates a new duty point search curve, as the maximum curve. Without a set power the
+        /// mean motor input power is taken, as in the overload without one.
+        /// </summary>
+        /// <param name="fieldCurve"></param>
+        /// <param name="outputPower"></param>
+        /// <param name="inputPower"></param>
+        /// <param name="curveType"></param>
+        /// <param name="index">Index of the curve</param>
+        /// <param name="setPower"></param>
+        /// <returns>Returns the duty point search curve created for the maximum performance of the pump.</returns>
+        public static DutyPointSearchCurve ToMaxCurve(this ProductField fieldCurve, double outputPower, double inputPower, int curveType, int index, double? setPower)
+        {
+            return setPower.HasValue
+                ? fieldCurve.ToMaxCurve(outputPower, inputPower, setPower.Value, curveType, index)
+                : fieldCurve.ToMaxCurve(outputPower, inputPower, curveType, index);
+        }
+
+        /// <summary>
         /// Creates a new duty point search curve, as the minimum curve.
         /// </summary>
         /// <param name="fieldCurve"></param>

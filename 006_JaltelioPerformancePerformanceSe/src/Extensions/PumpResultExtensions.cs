@@ -2,6 +2,8 @@ using System.Linq;
 using Jaltelio.Performance.FlexSpeedPump.Calculations.Model;
 using Jaltelio.Performance.PerformanceService.Model.DutyPointSearchModel;
 using Jaltelio.Performance.PerformanceService.Models;
+using DutyPoint = Jaltelio.Performance.PerformanceService.Model.DutyPointSearchModel.DutyPoint;
+using SystemCurve = Jaltelio.Performance.PerformanceService.Model.DutyPointSearchModel.SystemCurve;
 
 namespace Jaltelio.Performance.PerformanceService.Extensions
 {
@@ -24,40 +26,40 @@ namespace Jaltelio.Performance.PerformanceService.Extensions
                 // carried along.
                 productField.ErrorMessage = new System.Exception(result.Message);
             }
-            // Power positions map as follows: P1 is input power, P2 is output power, and Driveunit
+            // Power positions map as follows: Input is input power, Motor is output power, and Vfd
             // is motor input power.
-            productField.MaxInputPower = result.MaxCurve.PowerAtPosition[PowerPosition.P1];
-            productField.MaxPower = result.MaxCurve.PowerAtPosition[PowerPosition.P2];
+            productField.MaxInputPower = result.MaxCurve.PowerAtPosition[PowerPosition.Input];
+            productField.MaxPower = result.MaxCurve.PowerAtPosition[PowerPosition.Motor];
             // The single current values are wrapped in one-element arrays to match the array
             // fields.
             productField.MaxCurrentAtMaxVoltage = new double[] { result.MaxCurrentAtMaxVoltage };
             productField.MaxCurrentAtMinVoltage = new double[] { result.MaxCurrentAtMinVoltage };
-            productField.MaxEfficiencyForDriveUnit = result.MaxCurve.EtaAtPosition[PowerPosition.Driveunit];
-            productField.MaxEfficiencyForPump = result.MaxCurve.EtaAtPosition[PowerPosition.P3];
-            productField.MaxMotorEfficiency = result.MaxCurve.EtaAtPosition[PowerPosition.P2];
+            productField.MaxEfficiencyForDriveUnit = result.MaxCurve.EtaAtPosition[PowerPosition.Vfd];
+            productField.MaxEfficiencyForPump = result.MaxCurve.EtaAtPosition[PowerPosition.Hydraulic];
+            productField.MaxMotorEfficiency = result.MaxCurve.EtaAtPosition[PowerPosition.Motor];
             productField.MaxEfficiencyTotal = result.MaxCurve.EtaTotal;
             productField.MaxFlow = result.MaxCurve.Flow;
             productField.MaxHead = result.MaxCurve.Head;
-            productField.MaxMotorInputPower = result.MaxCurve.PowerAtPosition[PowerPosition.Driveunit];
+            productField.MaxMotorInputPower = result.MaxCurve.PowerAtPosition[PowerPosition.Vfd];
             productField.MaxNpshFlow = result.MaxCurve.NpshFlow;
             productField.MaxNpshHead = result.MaxCurve.NpshHead;
             productField.MaxSpeed = result.MaxCurve.Speed;
             productField.MaxPowerFactor = result.MaxCurve.PowerFactor;
-            productField.MaxTorque = result.MaxCurve.TorqueAtPosition[PowerPosition.P2];
-            productField.MinInputPower = result.MinCurve.PowerAtPosition[PowerPosition.P1];
-            productField.MinPower = result.MinCurve.PowerAtPosition[PowerPosition.P2];
-            productField.MinEfficiencyForDriveUnit = result.MinCurve.EtaAtPosition[PowerPosition.Driveunit];
-            productField.MinEfficiencyForPump = result.MinCurve.EtaAtPosition[PowerPosition.P3];
-            productField.MinMotorEfficiency = result.MinCurve.EtaAtPosition[PowerPosition.P2];
+            productField.MaxTorque = result.MaxCurve.TorqueAtPosition[PowerPosition.Motor];
+            productField.MinInputPower = result.MinCurve.PowerAtPosition[PowerPosition.Input];
+            productField.MinPower = result.MinCurve.PowerAtPosition[PowerPosition.Motor];
+            productField.MinEfficiencyForDriveUnit = result.MinCurve.EtaAtPosition[PowerPosition.Vfd];
+            productField.MinEfficiencyForPump = result.MinCurve.EtaAtPosition[PowerPosition.Hydraulic];
+            productField.MinMotorEfficiency = result.MinCurve.EtaAtPosition[PowerPosition.Motor];
             productField.MinEfficiencyTotal = result.MinCurve.EtaTotal;
             productField.MinFlow = result.MinCurve.Flow;
             productField.MinHead = result.MinCurve.Head;
-            productField.MinMotorInputPower = result.MinCurve.PowerAtPosition[PowerPosition.Driveunit];
+            productField.MinMotorInputPower = result.MinCurve.PowerAtPosition[PowerPosition.Vfd];
             productField.MinNpshFlow = result.MinCurve.NpshFlow;
             productField.MinNpshHead = result.MinCurve.NpshHead;
             productField.MinSpeed = result.MinCurve.Speed;
             productField.MinPowerFactor = result.MinCurve.PowerFactor;
-            productField.MinTorque = result.MinCurve.TorqueAtPosition[PowerPosition.P2];
+            productField.MinTorque = result.MinCurve.TorqueAtPosition[PowerPosition.Motor];
 
             return productField;
         }
@@ -78,16 +80,16 @@ namespace Jaltelio.Performance.PerformanceService.Extensions
                 CurveIndex = curveIndex,
                 Flow = result.MaxCurve.Flow,
                 Head = result.MaxCurve.Head,
-                InputPower = result.MaxCurve.PowerAtPosition[PowerPosition.P1],
-                OutputPower = result.MaxCurve.PowerAtPosition[PowerPosition.P2],
+                InputPower = result.MaxCurve.PowerAtPosition[PowerPosition.Input],
+                OutputPower = result.MaxCurve.PowerAtPosition[PowerPosition.Motor],
                 Speed = result.MaxCurve.Speed,
                 NpshFlow = result.MaxCurve.NpshFlow,
                 NpshHead = result.MaxCurve.NpshHead,
-                SetPower = result.MaxCurve.PowerAtPosition[PowerPosition.Driveunit].Max(),
+                SetPower = result.MaxCurve.PowerAtPosition[PowerPosition.Vfd].Max(),
                 Npsh3PercFlow = new double[result.MaxCurve.Flow.Length],
                 Npsh3PercHead = new double[result.MaxCurve.Flow.Length],
-                P1 = result.MaxCurve.PowerAtPosition[PowerPosition.P1].Max(),
-                P2 = result.MaxCurve.PowerAtPosition[PowerPosition.P2].Max()
+                P1 = result.MaxCurve.PowerAtPosition[PowerPosition.Input].Max(),
+                P2 = result.MaxCurve.PowerAtPosition[PowerPosition.Motor].Max()
             };
 
             return curve;
@@ -109,15 +111,15 @@ namespace Jaltelio.Performance.PerformanceService.Extensions
                 CurveIndex = curveIndex,
                 Flow = result.DutyPoint.CrossCurveFlow.Flow,
                 Head = result.DutyPoint.CrossCurveFlow.Head,
-                InputPower = result.DutyPoint.CrossCurveFlow.PowerAtPosition[PowerPosition.P1],
-                OutputPower = result.DutyPoint.CrossCurveFlow.PowerAtPosition[PowerPosition.P2],
+                InputPower = result.DutyPoint.CrossCurveFlow.PowerAtPosition[PowerPosition.Input],
+                OutputPower = result.DutyPoint.CrossCurveFlow.PowerAtPosition[PowerPosition.Motor],
                 Speed = result.DutyPoint.CrossCurveFlow.Speed,
                 NpshFlow = result.DutyPoint.CrossCurveFlow.NpshFlow,
                 NpshHead = result.DutyPoint.CrossCurveFlow.NpshHead,
-                SetPower = result.DutyPoint.PowerAtPosition[PowerPosition.Driveunit]
+                SetPower = result.DutyPoint.PowerAtPosition[PowerPosition.Vfd]
             };
-            dpSearchCurve.P1 = result.DutyPoint.PowerAtPosition[PowerPosition.P1];
-            dpSearchCurve.P2 = result.DutyPoint.PowerAtPosition[PowerPosition.P2];
+            dpSearchCurve.P1 = result.DutyPoint.PowerAtPosition[PowerPosition.Input];
+            dpSearchCurve.P2 = result.DutyPoint.PowerAtPosition[PowerPosition.Motor];
 
             // Extended data is attached only to valid curves that met the criteria. Otherwise
             // ExtendedData is left unset.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Jaltelio.Performance.FlexSpeedPump.Calculations.Model;
 using Application = Jaltelio.Performance.FlexSpeedPump.Calculations.Model.Application;
-using Fluid = Jaltelio.Performance.FlexSpeedPump.Calculations.Model.Fluid;
+using DutyPoint = Jaltelio.Performance.PerformanceService.Model.DutyPointSearchModel.DutyPoint;
 using Pump = Jaltelio.Performance.FlexSpeedPump.Calculations.Model.Pump;
 using Jaltelio.Performance.PerformanceService.Extensions;
 using Jaltelio.Performance.PerformanceService.Model.DutyPointSearchModel;

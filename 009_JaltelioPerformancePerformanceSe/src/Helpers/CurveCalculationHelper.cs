@@ -21,7 +21,7 @@ namespace Jaltelio.Performance.PerformanceService.Helpers
 
             var engine = new PumpCalculator();
 
-            if (application.RegulationType == RegulationType.FlexSpeed)
+            if (application.RegulationType == RegulationType.Speed)
             {
                 // Speeds are snapped inward to multiples of 10, e.g. max 2987 gives 2980 and min
                 // 1503 gives 1510, so step = (2980 - 1510) / 5 = 294.
@@ -35,18 +35,18 @@ namespace Jaltelio.Performance.PerformanceService.Helpers
                     // numbers above, i = 1 gives ceil(1877.5 / 10) * 10 = 1880.
                     var newMin = Math.Ceiling((minSpeedMin + (i * step) + step / 4) / 10) * 10;
 
-                    application.RegulationType = RegulationType.FlexSpeed;
+                    application.RegulationType = RegulationType.Speed;
                     application.MaxSpeed = newMin;
 
                     var calc = engine.Calculate(pump, application);
-                    var curve = calc.ToDpSearchCurve(i, application.FluidType != FluidType.Water);
+                    var curve = calc.ToDpSearchCurve(i, application.FluidType != FluidType.CleanWater);
                     intervalResults.Add(curve);
                 }
             }
             else
             {
-                var maxPowerMax = Math.Floor(results.MaxCurve.PowerAtPosition[PowerPosition.PLUS_10] .Min() / 50) * 50;
-                var minPowerMin = Math.Ceiling(results.MinCurve.PowerAtPosition[PowerPosition.PLUS_10].Max() / 50) * 50;
+                var maxPowerMax = Math.Floor(results.MaxCurve.PowerAtPosition[PowerPosition.Input] .Min() / 50) * 50;
+                var minPowerMin = Math.Ceiling(results.MinCurve.PowerAtPosition[PowerPosition.Input].Max() / 50) * 50;
                 // Power uses a 50 W grid and a sixth of the range floored to 50, e.g. 3000 - 1000
                 // gives 2000 / 6 = 333 and a step of 300.
                 var step = Math.Floor((maxPowerMax - minPowerMin) / 6 / 50) * 50;
@@ -55,10 +55,10 @@ namespace Jaltelio.Performance.PerformanceService.Helpers
                 {
                     var newMin = Math.Ceiling((minPowerMin + (i * step) + step / 4) / 50) * 50;
 
-                    application.Position = PowerPosition.PLUS_10;
+                    application.Position = PowerPosition.Input;
                     application.MaxPowerAtPosition = newMin;
                     var calc = engine.Calculate(pump, application);
-                    var curve = calc.ToDpSearchCurve(i, application.FluidType != FluidType.Water);
+                    var curve = calc.ToDpSearchCurve(i, application.FluidType != FluidType.CleanWater);
                     intervalResults.Add(curve);
                 }
             }
@@ -84,7 +84,7 @@ namespace Jaltelio.Performance.PerformanceService.Helpers
                 application.DutyPoint = new FlexSpeedPump.Calculations.Model.DutyPoint(d.Flow, d.TotalHead, d.StaticHead, 0);
 
                 var pumpResult = engine.Calculate(pump, application);
-                curves.Add(pumpResult.ToDpSearchCurve(d, i++, application.FluidType != FluidType.Water));
+                curves.Add(pumpResult.ToDpSearchCurve(d, i++, application.FluidType != FluidType.CleanWater));
             }
 
             return curves;

@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using Jaltelio.Performance.PerformanceService.Models;
 using Jaltelio.Performance.FlexSpeedPump.Calculations;
 using Jaltelio.Performance.FlexSpeedPump.Calculations.Model;
+using DutyPoint = Jaltelio.Performance.PerformanceService.Model.DutyPointSearchModel.DutyPoint;
 
 namespace Jaltelio.Performance.PerformanceService.Managers
 {
@@ -68,13 +69,13 @@ namespace Jaltelio.Performance.PerformanceService.Managers
             var extCalculator = new PumpCalculator();
             var extPumpResult = extCalculator.Calculate(extPump, extApplication);
             // Motor-terminal input power limits, passed along with each min/max curve.
-            var maxInputPower = extPumpResult.MaxCurve.PowerAtPosition[PowerPosition.MotorTerminal].Max();
-            var minInputPower = extPumpResult.MinCurve.PowerAtPosition[PowerPosition.MotorTerminal].Min();
+            var maxInputPower = extPumpResult.MaxCurve.PowerAtPosition[PowerPosition.Vfd].Max();
+            var minInputPower = extPumpResult.MinCurve.PowerAtPosition[PowerPosition.Vfd].Min();
             var productCombinationsProductField = extPumpResult.ToProductField();
 
             // The water field is computed from a fresh copy of the stored application, without the
             // fluid data applied.
-            if (extApplication.FluidType != FluidType.Water)
+            if (extApplication.FluidType != FluidType.CleanWater)
             {
                 var appWater = productConfigurationObj.DataItems[1].ToObject<Application>();
                 var pumpResultWater = extCalculator.Calculate(extPump, appWater);
@@ -102,7 +103,7 @@ namespace Jaltelio.Performance.PerformanceService.Managers
             // points.
             var padding = calculationHelper.GetIntervalCurves(extPump, extApplication.Clone(), extPumpResult);
 
-            if (extApplication.FluidType == FluidType.Water)
+            if (extApplication.FluidType == FluidType.CleanWater)
             {
                 lCurves.Add(productCombinationsProductField.ToMinCurve(productCombinationsProductField.MinPower.Min(), Math.Round(productCombinationsProductField.MinInputPower.Min(), 1), minInputPower, 1));
                 lCurves.AddRange(padding);
@@ -164,7 +165,7 @@ namespace Jaltelio.Performance.PerformanceService.Managers
 
             var extPump = productConfigurationObj.DataItems[0].ToObject<Pump>();
             var extApplication = ApplyFluidData(productConfigurationObj.DataItems[1].ToObject<Application>(), fluid);
-            var useUnderlyingField = extApplication.FluidType != FluidType.Water;
+            var useUnderlyingField = extApplication.FluidType != FluidType.CleanWater;
             var extCalculator = new PumpCalculator();
             var extPumpResult = extCalculator.Calculate(extPump, extApplication);
             var productCombinationsProductField = extPumpResult.ToProductField();
@@ -173,11 +174,11 @@ namespace Jaltelio.Performance.PerformanceService.Managers
             // min curve and below the lowest of the max curve. Inputs are in kW and the curves in
             // W, hence the factor 1000. The values kept remain in kW.
             var operatingShaftPowersInW = operatingShaftPowers.Where(
-                p => p * 1000 < extPumpResult.MaxCurve.PowerAtPosition[PowerPosition.ShaftEnd].Min() &&
-                     p * 1000 > extPumpResult.MinCurve.PowerAtPosition[PowerPosition.ShaftEnd].Max())
+                p => p * 1000 < extPumpResult.MaxCurve.PowerAtPosition[PowerPosition.Hydraulic].Min() &&
+                     p * 1000 > extPumpResult.MinCurve.PowerAtPosition[PowerPosition.Hydraulic].Max())
                 .ToArray();
 
-            if (extApplication.FluidType != FluidType.Water)
+            if (extApplication.FluidType != FluidType.CleanWater)
             {
                 var appWater = productConfigurationObj.DataItems[1].ToObject<Application>();
                 var pumpResultWater = extCalculator.Calculate(extPump, appWater);
@@ -199,7 +200,7 @@ namespace Jaltelio.Performance.PerformanceService.Managers
                 return configurationWithCurves;
             }
 
-            if (extApplication.FluidType == FluidType.Water)
+            if (extApplication.FluidType == FluidType.CleanWater)
             {
                 lCurves.Add(productCombinationsProductField.ToMinCurve(productCombinationsProductField.MinPower.Min(),
                     Math.Round(productCombinationsProductField.MinInputPower.Min(), 1), 1));
@@ -229,8 +230,8 @@ namespace Jaltelio.Performance.PerformanceService.Managers
             {
                 var operatingShaftPowerInW = operatingShaftPowersInW[i] * 1000;
 
-                extApplication.RegulationType = RegulationType.ConstantPower;
-                extApplication.Position = PowerPosition.ShaftEnd;
+                extApplication.RegulationType = RegulationType.ShaftPower;
+                extApplication.Position = PowerPosition.Hydraulic;
                 extApplication.MaxPowerAtPosition = operatingShaftPowerInW;
 
                 var res = extCalculator.Calculate(extPump, extApplication);
@@ -239,8 +240,8 @@ namespace Jaltelio.Performance.PerformanceService.Managers
                 // Curve type 3, or 4 when a water field exists, keeps these after the min/max
                 // types. The index i orders them.
                 lCurves.Add(field.ToMaxCurve(operatingShaftPowerInW,
-                    res.MaxCurve.PowerAtPosition[PowerPosition.MotorEnd].Max(), useUnderlyingField? 4 : 3, i,
-                    res.MaxCurve.PowerAtPosition[PowerPosition.MotorTerminal].Max()));
+                    res.MaxCurve.PowerAtPosition[PowerPosition.Motor].Max(), useUnderlyingField? 4 : 3, i,
+                    res.MaxCurve.PowerAtPosition[PowerPosition.Vfd].Max()));
             }
 
             // Unlike the other overload, this converts to kW before rounding.
@@ -262,7 +263,7 @@ namespace Jaltelio.Performance.PerformanceService.Managers
                 // A viscosity above 4.2 switches to viscous calculation. Viscosity is still
                 // applied at or below it.
                 if (fluid.Viscosity > 4.2)
-                    application.FluidType = FluidType.ViscousLiquid;
+                    application.FluidType = FluidType.ViscosityHi;
 
                 application.RelativeViscosity = fluid.Viscosity;
                 // Density divided by 1000. For example, 1200 gives a relative density of 1.2.

@@ -10,13 +10,4 @@ namespace Jaltelio.Performance.PerformanceService.Models
         public int? Replacing { get; set; }
         public int Status { get; set; }
     }
-
-    /// <summary>
-    /// Published is zero, so an unset status reads as Published.
-    /// </summary>
-    public enum ProductStatus
-    {
-        Published = 0,
-        NotPublished = 1
-    }
 }

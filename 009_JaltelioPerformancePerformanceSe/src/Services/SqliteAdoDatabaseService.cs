@@ -32,6 +32,23 @@ namespace Jaltelio.Performance.PerformanceService.Services
             // The path is resolved against the application base directory. If the setting is an
             // absolute path, Path.Combine returns it unchanged.
             databaseFilePath = Path.Combine(applicationInstallPath, configurationService.GetApplicationSettingString("databaseFilePath"));
+            if (!File.Exists(databaseFilePath))
+                CreateDatabase();
+        }
+
+        /// <summary>
+        /// Creates the tables from the schema shipped beside the service.
+        /// </summary>
+        private void CreateDatabase()
+        {
+            using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + databaseFilePath + ";Version=3;"))
+            {
+                conn.Open();
+                using (SQLiteCommand cmd = new SQLiteCommand(File.ReadAllText(Path.Combine(applicationInstallPath, "PerformanceService.sql")), conn))
+                {
+                    cmd.ExecuteNonQuery();
+                }
+            }
         }
         #endregion
 

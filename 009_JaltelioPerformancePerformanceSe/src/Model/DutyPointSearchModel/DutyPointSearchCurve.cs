@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Jaltelio.Performance.FlexSpeedPump.Calculations.PumpCurves;
 
 namespace Jaltelio.Performance.PerformanceService.Model.DutyPointSearchModel
 {

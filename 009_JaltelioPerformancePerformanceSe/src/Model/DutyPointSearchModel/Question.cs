@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
-using Jaltelio.Performance.FlexSpeedPump.Calculations.Interfaces;
 using Jaltelio.Performance.PerformanceService.Models.CustomAttribute;
 
 namespace Jaltelio.Performance.PerformanceService.Model.DutyPointSearchModel
@@ -35,14 +34,14 @@ namespace Jaltelio.Performance.PerformanceService.Model.DutyPointSearchModel
         /// "pArallel", fails. Null passes because AllowNull is true.
         /// </summary>
         [DataMember]
-        [AllowedValues(AllowNull = true, Values = "single, parallel, serial, SINGLE, PARALLEL, SERIAL, Single, Parallel, Serial", ErrorMessage = "Allowed values for {0} are {1}")]
+        [@AllowedValues(AllowNull = true, Values = "single, parallel, serial, SINGLE, PARALLEL, SERIAL, Single, Parallel, Serial", ErrorMessage = "Allowed values for {0} are {1}")]
         public string PumpCoupling { get; set; }
 
         /// <summary>
         /// Values outside 1 to 4 fail, including 0 when the field is omitted.
         /// </summary>
         [DataMember]
-        [AllowedValues(AllowNull = false, Values = "1, 2, 3, 4", ErrorMessage = "Allowed values for {0} are {1}")]
+        [@AllowedValues(AllowNull = false, Values = "1, 2, 3, 4", ErrorMessage = "Allowed values for {0} are {1}")]
         public int NumberOfPumps { get; set; }
     }
 }
