@@ -29,24 +29,32 @@ public static class PerformanceHost
         app.MapSoap(Path, Operations("IOfflineConcertorService"));
     }
 
-    /// <summary>The service's operations under the SOAP actions of the contract named.</summary>
-    public static Dictionary<string, Func<XElement, XElement>> Operations(string contract) => new()
+    /// <summary>
+    /// The service's operations under the SOAP actions of the contract named. An exception that
+    /// leaves the service answers a fault, as WCF does.
+    /// </summary>
+    public static Dictionary<string, Func<XElement, XElement>> Operations(string contract) => new Dictionary<string, Func<XElement, XElement>>
     {
         [$"{Tempuri}{contract}/DutyPointSearch"] = body =>
             Reply("DutyPointSearch", Service.DutyPointSearch(Read<DutyPointSearchRequest>(body, "request"))),
         [$"{Tempuri}{contract}/GetServiceVersion"] = body => Reply("GetServiceVersion", Service.GetServiceVersion()),
         [$"{Tempuri}{contract}/PopulateProductConfigurations"] = body =>
         {
-            try
-            {
-                Service.PopulateProductConfigurations();
-            }
-            catch (Exception e)
-            {
-                throw new SoapFault("Server", e.Message);
-            }
+            Service.PopulateProductConfigurations();
             return new XElement(Tempuri + "PopulateProductConfigurationsResponse");
         },
+    }.ToDictionary(operation => operation.Key, operation => Faulting(operation.Value));
+
+    static Func<XElement, XElement> Faulting(Func<XElement, XElement> operation) => body =>
+    {
+        try
+        {
+            return operation(body);
+        }
+        catch (Exception e) when (e is not SoapFault)
+        {
+            throw new SoapFault("Server", e.Message);
+        }
     };
 
     /// <summary>The operation's parameter as WCF reads it; a missing parameter is null.</summary>
