@@ -18,7 +18,7 @@ namespace FendeVexTests;
 public sealed class Servers : IDisposable
 {
     public static readonly string Root = FindRoot();
-    static readonly string Build = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
+    public static readonly string Build = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
     public readonly int StubPort = FreePort(), SocketPort = FreePort();
     public readonly string PipeName = "FendeVexTest_" + Guid.NewGuid().ToString("N");
     public readonly string WorkDir = Directory.CreateTempSubdirectory("fendevex").FullName;
@@ -51,7 +51,7 @@ public sealed class Servers : IDisposable
     public static Process StartFendeVex(params string[] args)
         => Start(Path.Combine(Root, "003_FendeVex/bin", Build, "net10.0/FendeVex.dll"), args);
 
-    static Process Start(string dll, params string[] args)
+    public static Process Start(string dll, params string[] args)
     {
         var info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true };
         info.ArgumentList.Add(dll);
@@ -70,7 +70,7 @@ public sealed class Servers : IDisposable
         throw new TimeoutException("nothing listens on port " + port);
     }
 
-    static int FreePort()
+    public static int FreePort()
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
