@@ -10,6 +10,8 @@ namespace FendeVex
         internal static void RegisterServices(TMultiplexedProcessor multiplex, string pipeName)
         {
             multiplex.RegisterProcessor(MineVan.Management.ManagementConstants.MANAGEMENT_SERVICE_NAME, new MineVan.Management.Management.AsyncProcessor(new Management.HandlerImpl(pipeName)));
+            multiplex.RegisterProcessor(MineVan.SludgeHandling.SludgeHandlingConstants.SLUDGE_HANDLING_SERVICE_NAME, new MineVan.SludgeHandling.SludgeHandling.AsyncProcessor(new SludgeHandling.SludgeHandlingImpl()));
+            multiplex.RegisterProcessor(MineVan.PerformanceExt.PerformanceExtConstants.PERFORMANCE_EXT_SERVICE_NAME, new MineVan.PerformanceExt.PerformanceExt.AsyncProcessor(new PerformanceExt.PerformanceExtImpl()));
         }
     }
 }

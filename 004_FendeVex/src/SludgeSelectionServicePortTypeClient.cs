@@ -5,6 +5,7 @@ public class SludgeSelectionServicePortTypeClient : System.ServiceModel.ClientBa
     public SludgeSelectionServicePortTypeClient() {
     }
     
+#if NETFRAMEWORK
     public SludgeSelectionServicePortTypeClient(string endpointConfigurationName) : 
             base(endpointConfigurationName) {
     }
@@ -16,6 +17,7 @@ public class SludgeSelectionServicePortTypeClient : System.ServiceModel.ClientBa
     public SludgeSelectionServicePortTypeClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
             base(endpointConfigurationName, remoteAddress) {
     }
+#endif
     
     public SludgeSelectionServicePortTypeClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
             base(binding, remoteAddress) {

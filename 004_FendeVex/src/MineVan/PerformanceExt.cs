@@ -484,14 +484,14 @@ namespace MineVan
                         if(!__first) { __sb.Append(", "); }
                         __first = false;
                         __sb.Append("ConfigName: ");
-                        Thrift.Collections.ToStringExtensions.ToString(ConfigName, __sb, true);
+                        Thrift.Protocol.ToStringExtensions.ToString(ConfigName, __sb, true);
                     }
                     if (Meta != null && __isset.meta)
                     {
                         if(!__first) { __sb.Append(", "); }
                         __first = false;
                         __sb.Append("Meta: ");
-                        Thrift.Collections.ToStringExtensions.ToString(Meta, __sb, true);
+                        Thrift.Protocol.ToStringExtensions.ToString(Meta, __sb, true);
                     }
                     __sb.Append(")");
                     return __sb.ToString();
@@ -672,14 +672,14 @@ namespace MineVan
                         if(!__first) { __sb.Append(", "); }
                         __first = false;
                         __sb.Append("Success: ");
-                        Thrift.Collections.ToStringExtensions.ToString(Success, __sb, true);
+                        Thrift.Protocol.ToStringExtensions.ToString(Success, __sb, true);
                     }
                     if (Ex != null && __isset.ex)
                     {
                         if(!__first) { __sb.Append(", "); }
                         __first = false;
                         __sb.Append("Ex: ");
-                        Thrift.Collections.ToStringExtensions.ToString(Ex, __sb, true);
+                        Thrift.Protocol.ToStringExtensions.ToString(Ex, __sb, true);
                     }
                     __sb.Append(")");
                     return __sb.ToString();
@@ -892,21 +892,21 @@ namespace MineVan
                         if(!__first) { __sb.Append(", "); }
                         __first = false;
                         __sb.Append("ConfigName: ");
-                        Thrift.Collections.ToStringExtensions.ToString(ConfigName, __sb, true);
+                        Thrift.Protocol.ToStringExtensions.ToString(ConfigName, __sb, true);
                     }
                     if (Meta != null && __isset.meta)
                     {
                         if(!__first) { __sb.Append(", "); }
                         __first = false;
                         __sb.Append("Meta: ");
-                        Thrift.Collections.ToStringExtensions.ToString(Meta, __sb, true);
+                        Thrift.Protocol.ToStringExtensions.ToString(Meta, __sb, true);
                     }
                     if (Request != null && __isset.request)
                     {
                         if(!__first) { __sb.Append(", "); }
                         __first = false;
                         __sb.Append("Request: ");
-                        Thrift.Collections.ToStringExtensions.ToString(Request, __sb, true);
+                        Thrift.Protocol.ToStringExtensions.ToString(Request, __sb, true);
                     }
                     __sb.Append(")");
                     return __sb.ToString();
@@ -1087,14 +1087,14 @@ namespace MineVan
                         if(!__first) { __sb.Append(", "); }
                         __first = false;
                         __sb.Append("Success: ");
-                        Thrift.Collections.ToStringExtensions.ToString(Success, __sb, true);
+                        Thrift.Protocol.ToStringExtensions.ToString(Success, __sb, true);
                     }
                     if (Ex != null && __isset.ex)
                     {
                         if(!__first) { __sb.Append(", "); }
                         __first = false;
                         __sb.Append("Ex: ");
-                        Thrift.Collections.ToStringExtensions.ToString(Ex, __sb, true);
+                        Thrift.Protocol.ToStringExtensions.ToString(Ex, __sb, true);
                     }
                     __sb.Append(")");
                     return __sb.ToString();

@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using FendeVex.Basics;
-using MineVan.Performance;
 using System.Reflection;
 using Ralvotix.Utils;
 using Jaltelio.Performance.SalesCurve.Model.ServiceModel;
@@ -21,6 +20,7 @@ namespace FendeVex.PerformanceExt
             // config is passed by ref, so the helper may rewrite it before the client is created.
             SOAP.GetBindingAndEndpoint(Config.ApiURL.PerformanceExt(config), ref config, out binding, out endPoint);    
             PerformanceServiceExtClient client = new PerformanceServiceExtClient(binding, endPoint);
+            client.Endpoint.EndpointBehaviors.Add(new InspectorBehavior(config, ServiceName.PerformanceExt, fktName));
             
             return client;
         }

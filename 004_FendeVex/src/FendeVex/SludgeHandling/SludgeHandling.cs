@@ -7,7 +7,7 @@ namespace FendeVex.SludgeHandling
     class SludgeHandling
     {
         /// <summary>
-        /// fktName is accepted but not used here; config goes by ref, so GetBindingAndEndpoint may
+        /// fktName names the call in the fault logs; config goes by ref, so GetBindingAndEndpoint may
         /// replace it.
         /// </summary>
         private static SludgeSelectionServicePortTypeClient GetClient(string config, string fktName)
@@ -17,6 +17,7 @@ namespace FendeVex.SludgeHandling
             Basics.SOAP.GetBindingAndEndpoint(Config.ApiURL.SludgeHandling(config), ref config, out mBinding, out mURL);
 
             var sc = new SludgeSelectionServicePortTypeClient(mBinding, mURL);
+            sc.Endpoint.EndpointBehaviors.Add(new InspectorBehavior(config, ServiceName.SludgeHandling, fktName));
 
             return sc;
         }
@@ -34,7 +35,7 @@ namespace FendeVex.SludgeHandling
             {
                 // The log scope wraps only the remote call, so the time it records excludes
                 // building the client.
-                using (Logger.WebRequestLogger.LogOutgoingSoapRequest(client.Endpoint, Name))
+                using (WebRequestLogger.LogOutgoingSoapRequest(client.Endpoint, Name))
                 {
                     // Arguments follow the service operation's order; req.TotalHeadLoss is passed
                     // where the summary names the static head.
@@ -57,7 +58,7 @@ namespace FendeVex.SludgeHandling
             var Name = System.Reflection.MethodBase.GetCurrentMethod().Name;
             using (var client = GetClient(config, Name))
             {
-                using (Logger.WebRequestLogger.LogOutgoingSoapRequest(client.Endpoint, Name))
+                using (WebRequestLogger.LogOutgoingSoapRequest(client.Endpoint, Name))
                 {
                     var ret = client.GetThickeningMethods(SludgeType);
                     client.Close();
@@ -79,7 +80,7 @@ namespace FendeVex.SludgeHandling
             var Name = System.Reflection.MethodBase.GetCurrentMethod().Name;
             using (var client = GetClient(config, Name))
             {
-                using (Logger.WebRequestLogger.LogOutgoingSoapRequest(client.Endpoint, Name))
+                using (WebRequestLogger.LogOutgoingSoapRequest(client.Endpoint, Name))
                 {
                     // Two ranges come back from the service, one as the return value and one
                     // through the out parameter for temperature.
