@@ -10,6 +10,8 @@ namespace FendeVex
         internal static void RegisterServices(TMultiplexedProcessor multiplex, string pipeName)
         {
             multiplex.RegisterProcessor(MineVan.Management.ManagementConstants.MANAGEMENT_SERVICE_NAME, new MineVan.Management.Management.AsyncProcessor(new Management.HandlerImpl(pipeName)));
+            multiplex.RegisterProcessor(MineVan.CSIS.CSISConstants.CSIS_SERVICE_NAME, new MineVan.CSIS.CSIS.AsyncProcessor(new CSIS.CSISImpl()));
+            multiplex.RegisterProcessor(MineVan.EnergyAnalysisV2.EnergyAnalysisV2Constants.ENERGY_ANALYSIS_SERVICE_NAME, new MineVan.EnergyAnalysisV2.EnergyAnalysisV2.AsyncProcessor(new EnergyReport.EnergyAnalysisImpl()));
         }
     }
 }

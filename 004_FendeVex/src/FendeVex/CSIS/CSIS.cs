@@ -19,6 +19,7 @@ namespace FendeVex.CSIS
             EndpointAddress endpoint;
             SOAP.GetBindingAndEndpoint(Config.ApiURL.CSIS(config), ref config, out binding, out endpoint);
             var client = new ServiceSoapClient(binding, endpoint);
+            client.Endpoint.EndpointBehaviors.Add(new InspectorBehavior(config, ServiceName.CSIS, fktName));
 
             return client;
         }

@@ -76,9 +76,7 @@ namespace FendeVex.EnergyReport
             result.InputPowerCurve = CurvePointListToArray( req.InputPowerCurve );
             result.LspmMotor = req.LspmMotor;
             result.OperatingFrequency = req.OperatingFrequency;
-            // The QH curve is filled from the input power curve as well, so both arrays hold the
-            // same points.
-            result.QhCurve = CurvePointListToArray( req.InputPowerCurve );
+            result.QhCurve = CurvePointListToArray( req.QhCurve );
 
             // Filled after the curve fields; BaseVars must be non-null or this throws.
             RequestBase( req.BaseVars, result );

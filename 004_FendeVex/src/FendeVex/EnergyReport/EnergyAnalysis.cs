@@ -14,7 +14,7 @@ namespace FendeVex.EnergyReport
     {
         /// <summary>
         /// Builds a fresh client per call; nothing is cached, so each SOAP call opens and closes
-        /// its own channel. fktName is not used here.
+        /// its own channel. fktName names the request and reply files of a faulted call.
         /// </summary>
         private static EnergyReportClient GetClient(string config, string fktName)
         {
@@ -24,6 +24,7 @@ namespace FendeVex.EnergyReport
             // SOAP.GetBindingAndEndpoint; only the URL lookup sees the caller's original value.
             SOAP.GetBindingAndEndpoint(Config.ApiURL.EnergyAnalysis(config), ref config, out b, out e);
             var r = new EnergyReportClient(b, e);
+            r.Endpoint.EndpointBehaviors.Add(new InspectorBehavior(config, ServiceName.EnergyAnalysis, fktName));
             return r;
         }
 

@@ -372,35 +372,35 @@ namespace MineVan.EnergyAnalysisV2
                     if(!__first) { __sb.Append(", "); }
                     __first = false;
                     __sb.Append("InputPowerCurve: ");
-                    Thrift.Collections.ToStringExtensions.ToString(InputPowerCurve, __sb, true);
+                    Thrift.Protocol.ToStringExtensions.ToString(InputPowerCurve, __sb, true);
             }
             if (__isset.lspmMotor)
             {
                     if(!__first) { __sb.Append(", "); }
                     __first = false;
                     __sb.Append("LspmMotor: ");
-                    Thrift.Collections.ToStringExtensions.ToString(LspmMotor, __sb, true);
+                    Thrift.Protocol.ToStringExtensions.ToString(LspmMotor, __sb, true);
             }
             if (__isset.operatingFrequency)
             {
                     if(!__first) { __sb.Append(", "); }
                     __first = false;
                     __sb.Append("OperatingFrequency: ");
-                    Thrift.Collections.ToStringExtensions.ToString(OperatingFrequency, __sb, true);
+                    Thrift.Protocol.ToStringExtensions.ToString(OperatingFrequency, __sb, true);
             }
             if (QhCurve != null && __isset.qhCurve)
             {
                     if(!__first) { __sb.Append(", "); }
                     __first = false;
                     __sb.Append("QhCurve: ");
-                    Thrift.Collections.ToStringExtensions.ToString(QhCurve, __sb, true);
+                    Thrift.Protocol.ToStringExtensions.ToString(QhCurve, __sb, true);
             }
             if (BaseVars != null && __isset.baseVars)
             {
                     if(!__first) { __sb.Append(", "); }
                     __first = false;
                     __sb.Append("BaseVars: ");
-                    Thrift.Collections.ToStringExtensions.ToString(BaseVars, __sb, true);
+                    Thrift.Protocol.ToStringExtensions.ToString(BaseVars, __sb, true);
             }
             __sb.Append(")");
             return __sb.ToString();

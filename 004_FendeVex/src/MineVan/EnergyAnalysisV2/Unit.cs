@@ -184,14 +184,14 @@ namespace MineVan.EnergyAnalysisV2
                     if(!__first) { __sb.Append(", "); }
                     __first = false;
                     __sb.Append("Id: ");
-                    Thrift.Collections.ToStringExtensions.ToString(Id, __sb, true);
+                    Thrift.Protocol.ToStringExtensions.ToString(Id, __sb, true);
             }
             if (__isset.subId)
             {
                     if(!__first) { __sb.Append(", "); }
                     __first = false;
                     __sb.Append("SubId: ");
-                    Thrift.Collections.ToStringExtensions.ToString(SubId, __sb, true);
+                    Thrift.Protocol.ToStringExtensions.ToString(SubId, __sb, true);
             }
             __sb.Append(")");
             return __sb.ToString();
