@@ -12,6 +12,8 @@ namespace FendeVex
             multiplex.RegisterProcessor(MineVan.Management.ManagementConstants.MANAGEMENT_SERVICE_NAME, new MineVan.Management.Management.AsyncProcessor(new Management.HandlerImpl(pipeName)));
             multiplex.RegisterProcessor(MineVan.SludgeHandling.SludgeHandlingConstants.SLUDGE_HANDLING_SERVICE_NAME, new MineVan.SludgeHandling.SludgeHandling.AsyncProcessor(new SludgeHandling.SludgeHandlingImpl()));
             multiplex.RegisterProcessor(MineVan.PerformanceExt.PerformanceExtConstants.PERFORMANCE_EXT_SERVICE_NAME, new MineVan.PerformanceExt.PerformanceExt.AsyncProcessor(new PerformanceExt.PerformanceExtImpl()));
+            multiplex.RegisterProcessor(MineVan.CSIS.CSISConstants.CSIS_SERVICE_NAME, new MineVan.CSIS.CSIS.AsyncProcessor(new CSIS.CSISImpl()));
+            multiplex.RegisterProcessor(MineVan.EnergyAnalysisV2.EnergyAnalysisV2Constants.ENERGY_ANALYSIS_SERVICE_NAME, new MineVan.EnergyAnalysisV2.EnergyAnalysisV2.AsyncProcessor(new EnergyReport.EnergyAnalysisImpl()));
         }
     }
 }

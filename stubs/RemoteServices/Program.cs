@@ -10,5 +10,7 @@ var app = builder.Build();
 // Each stand-in service maps its endpoints here.
 SludgeSelection.Map(app);
 PerformanceServiceExt.Map(app);
+Csis.Map(app);
+EnergyReport.Map(app);
 
 app.Run();
