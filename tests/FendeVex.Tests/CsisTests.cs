@@ -39,6 +39,11 @@ public class CsisTests(Servers servers)
         Assert.Equal("Api key invalid", refused.Msg);
         refused = await Assert.ThrowsAsync<FendeVexException>(() => client.GetServiceVersionAsync("", new MetaData()));
         Assert.Equal("Api key missing", refused.Msg);
+        refused = await Assert.ThrowsAsync<FendeVexException>(() => client.GetServiceVersionAsync("", new MetaData { ApiKey = "0|x|y|z" }));
+        Assert.Equal("Api key invalid", refused.Msg);
+        var expired = new MetaData { SessionId = "s", MessageId = "m", ApiKey = Ralvotix.Utils.ApiKey.CalculateApiKey("s", "m", "tester", "local-secret", DateTime.UtcNow.AddMinutes(-1)) };
+        refused = await Assert.ThrowsAsync<FendeVexException>(() => client.GetServiceVersionAsync("", expired));
+        Assert.Equal("Api key expired", refused.Msg);
     }
 
     [Fact]

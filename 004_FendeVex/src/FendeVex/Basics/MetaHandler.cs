@@ -24,10 +24,17 @@ namespace FendeVex
             }
 
             var parts = meta.ApiKey.Split('|');
-            if (parts.Length != 4)
+            DateTime expires;
+            try
+            {
+                if (parts.Length != 4)
+                    throw new FormatException();
+                expires = ApiKey.ParseExpiresTimestamp(parts[1]);
+            }
+            catch (Exception)
+            {
                 throw new FendeVexException() { Msg = "Api key invalid" };
-
-            var expires = ApiKey.ParseExpiresTimestamp(parts[1]);
+            }
             var expected = ApiKey.CalculateApiKey(meta.SessionId, meta.MessageId, parts[2], Config.ApiKeys.Secret(), expires);
             if (expected != meta.ApiKey)
                 throw new FendeVexException() { Msg = "Api key invalid" };
