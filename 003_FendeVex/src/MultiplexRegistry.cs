@@ -10,6 +10,7 @@ namespace FendeVex
         internal static void RegisterServices(TMultiplexedProcessor multiplex, string pipeName)
         {
             multiplex.RegisterProcessor(MineVan.Management.ManagementConstants.MANAGEMENT_SERVICE_NAME, new MineVan.Management.Management.AsyncProcessor(new Management.HandlerImpl(pipeName)));
+            multiplex.RegisterProcessor(MineVan.TeldaviaREST.TeldaviaRESTConstants.GOULDSREST_SERVICE_NAME, new MineVan.TeldaviaREST.TeldaviaREST.AsyncProcessor(new TeldaviaREST.HandlerImpl()));
         }
     }
 }

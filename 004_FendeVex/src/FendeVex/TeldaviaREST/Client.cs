@@ -21,7 +21,7 @@ namespace FendeVex.TeldaviaREST
         public Client(MineVan.TeldaviaREST.ApiLocale locale =
                                 MineVan.TeldaviaREST.ApiLocale.English,
                       MineVan.TeldaviaREST.ApiBrand brand =
-                                MineVan.TeldaviaREST.ApiBrand.TorneTro,
+                                MineVan.TeldaviaREST.ApiBrand.BellAndDranora,
                       string server = "localhost", ushort port = 9200)
         {
             Init(locale, brand, server, port);
@@ -48,18 +48,18 @@ namespace FendeVex.TeldaviaREST
         }
 
         /// <summary>
-        /// Only TorneTro has a mapping. Any other brand trips the assertion in debug builds and
-        /// falls back to the TorneTro value, so release builds quietly use "bg".
+        /// Only BellAndDranora has a mapping. Any other brand trips the assertion in debug builds and
+        /// falls back to the BellAndDranora value, so release builds quietly use "bg".
         /// </summary>
         private static string MapToUrlParam(MineVan.TeldaviaREST.ApiBrand brand)
         {
             switch (brand)
             {
-                case MineVan.TeldaviaREST.ApiBrand.TorneTro:
+                case MineVan.TeldaviaREST.ApiBrand.BellAndDranora:
                     return "bg";
             }
             Debug.Assert(false);
-            return MapToUrlParam(MineVan.TeldaviaREST.ApiBrand.TorneTro);
+            return MapToUrlParam(MineVan.TeldaviaREST.ApiBrand.BellAndDranora);
         }
         /// <summary>
         /// English is the only mapped locale. Any other value asserts in debug builds and falls
@@ -77,7 +77,7 @@ namespace FendeVex.TeldaviaREST
         }
 
         /// <summary>
-        /// Builds a relative path. For English/TorneTro and "pump/selections/get_pumps.json" this
+        /// Builds a relative path. For English/BellAndDranora and "pump/selections/get_pumps.json" this
         /// gives "en/bg/api/v1/pump/selections/get_pumps.json". The host part comes from Http.
         /// </summary>
         private string MakeUrl(string sEndpoint)

@@ -30,10 +30,10 @@ namespace FendeVex.TeldaviaREST
         /// </summary>
         /// <param name="meta">Client supplied MetaData.</param>
         /// <returns>client</returns>
-        private TeldaviaRest.Client MakeClient(string configName, MetaData meta)
+        private Client MakeClient(string configName, MetaData meta)
         {
             string overrideConfigName = MetaHandler.ExtractConfigName(configName, meta);
-            return new TeldaviaRest.Client(locale, brand, Config.ApiURL.TeldaviaRest(overrideConfigName), PORT);
+            return new Client(locale, brand, Config.ApiURL.TeldaviaRest(overrideConfigName), PORT);
         }
 
         public Task<string> GetServiceVersionAsync(string configName, MetaData meta, CancellationToken cancel)
@@ -42,7 +42,7 @@ namespace FendeVex.TeldaviaREST
             using (new StopwatchEx(this, "GetServiceVersionAsync", 500))
             {
                 ValidateApiKey(meta);
-                return Task.FromResult(TeldaviaRest.Client.APIVERSION);
+                return Task.FromResult(Client.APIVERSION);
             }
         }
 
@@ -54,8 +54,8 @@ namespace FendeVex.TeldaviaREST
                 using (new StopwatchEx(this, "GetPumpCatalogsAsync", 500))
                 {
                     string input = ThriftToREST.GetPumpCatalogs(request);
-                    TeldaviaRest.Client client = MakeClient(configName, meta);
-                    using (TeldaviaRest.HttpResult output = await client.GetPumpCatalogsAsync(cancel))
+                    Client client = MakeClient(configName, meta);
+                    using (HttpResult output = await client.GetPumpCatalogsAsync(cancel))
                     {
                         return await RESTToThrift.PumpCatalogsAsync(output.Response);
                     }
@@ -73,8 +73,8 @@ namespace FendeVex.TeldaviaREST
                 using (new StopwatchEx(this, "SetCustomTableFluidAsync", 500))
                 {
                     string input = ThriftToREST.SetCustomTableFluid(request);
-                    TeldaviaRest.Client client = MakeClient(configName, meta);
-                    using (TeldaviaRest.HttpResult output = await client.SetCustomTableFluidAsync(input, cancel))
+                    Client client = MakeClient(configName, meta);
+                    using (HttpResult output = await client.SetCustomTableFluidAsync(input, cancel))
                     {
                         return await RESTToThrift.TableFluidAsync(output.Response);
                     }
@@ -92,8 +92,8 @@ namespace FendeVex.TeldaviaREST
                 using (new StopwatchEx(this, "GetPumpsAsync", 500))
                 {
                     string input = ThriftToREST.GetPumps(request);
-                    TeldaviaRest.Client client = MakeClient(configName, meta);
-                    using (TeldaviaRest.HttpResult output = await client.GetPumpsAsync(input, cancel))
+                    Client client = MakeClient(configName, meta);
+                    using (HttpResult output = await client.GetPumpsAsync(input, cancel))
                     {
                         return await RESTToThrift.PumpResultListAsync(output.Response);
                     }
@@ -111,8 +111,8 @@ namespace FendeVex.TeldaviaREST
                 using (new StopwatchEx(this, "GetGraphAsync", 500))
                 {
                     string input = ThriftToREST.GetGraph(request);
-                    TeldaviaRest.Client client = MakeClient(configName, meta);
-                    using (TeldaviaRest.HttpResult output = await client.GetGraphAsync(input, cancel))
+                    Client client = MakeClient(configName, meta);
+                    using (HttpResult output = await client.GetGraphAsync(input, cancel))
                     {
                         return await RESTToThrift.TeldaviaGraphAsync(output.Response);
                     }
@@ -130,8 +130,8 @@ namespace FendeVex.TeldaviaREST
                 using (new StopwatchEx(this, "ChangePumpSpeedAsync", 500))
                 {
                     string input = ThriftToREST.ChangePumpSpeed(request);
-                    TeldaviaRest.Client client = MakeClient(configName, meta);
-                    using (TeldaviaRest.HttpResult output = await client.ChangePumpSpeedAsync(input, cancel))
+                    Client client = MakeClient(configName, meta);
+                    using (HttpResult output = await client.ChangePumpSpeedAsync(input, cancel))
                     {
                         return await RESTToThrift.PumpResultListEntryAsync(output.Response);
                     }
@@ -149,8 +149,8 @@ namespace FendeVex.TeldaviaREST
                 using (new StopwatchEx(this, "ChangePumpDiameterAsync", 500))
                 {
                     string input = ThriftToREST.ChangePumpDiameter(request);
-                    TeldaviaRest.Client client = MakeClient(configName, meta);
-                    using (TeldaviaRest.HttpResult output = await client.ChangePumpDiameterAsync(input, cancel))
+                    Client client = MakeClient(configName, meta);
+                    using (HttpResult output = await client.ChangePumpDiameterAsync(input, cancel))
                     {
                         return await RESTToThrift.PumpResultListEntryAsync(output.Response);
                     }
