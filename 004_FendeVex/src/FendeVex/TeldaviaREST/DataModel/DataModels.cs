@@ -17,6 +17,11 @@ namespace FendeVex.TeldaviaREST.DataModel
         /// </summary>
         public TeldaviaErrors errors { get; set; }
 
+        /// <summary>
+        /// The service's own messages, so they reach the client in the repackaged exception.
+        /// </summary>
+        public override string Message => string.Join("; ", errors?.errors ?? new List<string>());
+
         public TeldaviaRestException()
             : base()
         {
