@@ -10,6 +10,7 @@ var app = builder.Build();
 // Each stand-in service maps its endpoints here.
 SludgeSelection.Map(app);
 PerformanceServiceExt.Map(app);
+TeldaviaRest.Map(app);
 Csis.Map(app);
 EnergyReport.Map(app);
 
