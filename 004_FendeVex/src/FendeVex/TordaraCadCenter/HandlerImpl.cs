@@ -5,7 +5,7 @@ namespace FendeVex.TordaraCadCenter;
 using MineVan;
 using MineVan.TordaraCadCenter;
 
-public class HandlerImpl : TordaraCadCenter.IAsync
+public class HandlerImpl : MineVan.TordaraCadCenter.TordaraCadCenter.IAsync
 {
     private static bool ValidateApiKey(MetaData meta)
     {

@@ -2,7 +2,7 @@
 
 namespace FendeVex.TordaraCadCenter;
 
-using Json = FendeVex.Basics.JSON.Tools;
+using Json = FendeVex.Json;
 using FendeVex.TordaraCadCenter.DataModel;
 
 internal class RESTToThrift

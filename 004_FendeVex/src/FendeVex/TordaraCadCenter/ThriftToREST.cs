@@ -4,7 +4,7 @@ namespace FendeVex.TordaraCadCenter;
 
 using MineVan.TordaraCadCenter;
 
-internal class ThriftToREST : Basics.Thrift.GenericThriftToREST
+internal class ThriftToREST : GenericThriftToREST
 {
     /// <summary>
     /// Turns the Thrift request into query arguments for the Drawings endpoint.
