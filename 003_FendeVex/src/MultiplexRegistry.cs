@@ -13,6 +13,8 @@ namespace FendeVex
             multiplex.RegisterProcessor(MineVan.DimDrawings.DimDrawingsConstants.DIMDRAWINGS_SERVICE_NAME, new MineVan.DimDrawings.DimDrawings.AsyncProcessor(new DimDrawings.HandlerImpl()));
             multiplex.RegisterProcessor(MineVan.Documents.DocumentsConstants.DOCUMENTS_SERVICE_NAME, new MineVan.Documents.Documents.AsyncProcessor(new Documents.HandlerImpl()));
             multiplex.RegisterProcessor(MineVan.TordaraCadCenter.TordaraCadCenterConstants.LOWARACADCENTER_SERVICE_NAME, new MineVan.TordaraCadCenter.TordaraCadCenter.AsyncProcessor(new TordaraCadCenter.HandlerImpl()));
+            multiplex.RegisterProcessor(MineVan.CSIS.CSISConstants.CSIS_SERVICE_NAME, new MineVan.CSIS.CSIS.AsyncProcessor(new CSIS.CSISImpl()));
+            multiplex.RegisterProcessor(MineVan.EnergyAnalysisV2.EnergyAnalysisV2Constants.ENERGY_ANALYSIS_SERVICE_NAME, new MineVan.EnergyAnalysisV2.EnergyAnalysisV2.AsyncProcessor(new EnergyReport.EnergyAnalysisImpl()));
         }
     }
 }
