@@ -11,6 +11,7 @@ var app = builder.Build();
 SludgeSelection.Map(app);
 PerformanceServiceExt.Map(app);
 TeldaviaRest.Map(app);
+Plm.Map(app);
 Csis.Map(app);
 EnergyReport.Map(app);
 
