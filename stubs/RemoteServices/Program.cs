@@ -10,5 +10,11 @@ var app = builder.Build();
 // Each stand-in service maps its endpoints here.
 PerformanceHost.Map(app);
 ProductConfigurations.Map(app);
+SludgeSelection.Map(app);
+PerformanceServiceExt.Map(app);
+TeldaviaRest.Map(app);
+Plm.Map(app);
+Csis.Map(app);
+EnergyReport.Map(app);
 
 app.Run();
