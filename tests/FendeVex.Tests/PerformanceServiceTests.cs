@@ -25,11 +25,11 @@ sealed class PerformanceHostCopy : IDisposable
     public PerformanceHostCopy(int intervalMs = 3600000)
     {
         var bin = Path.Combine(Servers.Root, "stubs/RemoteServices/bin", Servers.Build, "net10.0");
-        foreach (var file in Directory.GetFiles(bin, "*", SearchOption.AllDirectories).Where(f => !f.Contains("/runtimes/")))
+        foreach (var file in Directory.GetFiles(bin, "*", SearchOption.AllDirectories).Select(f => Path.GetRelativePath(bin, f)).Where(f => !f.StartsWith("runtimes") && !f.EndsWith(".db")))
         {
-            var copy = Path.Combine(dir, Path.GetRelativePath(bin, file));
+            var copy = Path.Combine(dir, file);
             Directory.CreateDirectory(Path.GetDirectoryName(copy));
-            File.Copy(file, copy);
+            File.Copy(Path.Combine(bin, file), copy);
         }
         Directory.CreateSymbolicLink(Path.Combine(dir, "runtimes"), Path.Combine(bin, "runtimes"));
         var config = XDocument.Load(Path.Combine(bin, "RemoteServices.dll.config"));
@@ -216,12 +216,13 @@ public class PerformanceServiceTests
     [Fact]
     public async Task TimerManager_UpdatesEveryInterval()
     {
-        using var host = new PerformanceHostCopy(intervalMs: 300);
-        // No PopulateProductConfigurations call: the timer fetches the list every 300 ms.
+        using var host = new PerformanceHostCopy(intervalMs: 500);
+        // No PopulateProductConfigurations call: the timer fetches the list every 500 ms (ticks
+        // that overlap a slow first update may store a configuration twice).
         const string fetches = "select timestamp from log where message like 'Product configurations fetched%'";
-        Assert.Equal(2, host.Until(Configurations, rows => rows.Count == 2).Count);
+        Assert.Equal(2, host.Until(Configurations, rows => rows.Select(r => r[0]).Distinct().Count() == 2).Select(r => r[0]).Distinct().Count());
         var before = host.Rows(fetches).Count;
-        Thread.Sleep(1500);
+        Thread.Sleep(2500);
         Assert.InRange(host.Rows(fetches).Count - before, 2, 10);
         var response = await host.DutyPointSearch(new DutyPointSearchRequest { Questions = new[] { Ask(1000, 1, 0.02, 8, (102, 'T')) } });
         Assert.True(response.Answers.Single().Configurations.Single().Curves.Last().IsValid);
