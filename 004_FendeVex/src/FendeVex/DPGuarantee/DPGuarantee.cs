@@ -14,7 +14,7 @@ namespace FendeVex.DPGuarantee
     {
         /// <summary>
         /// Same per-call client setup as the energy service, but the URL comes from the DPGuarantee
-        /// entry. config is rewritten through ref, and fktName is unused.
+        /// entry. config is rewritten through ref, and fktName names the call in the fault log.
         /// </summary>
         private static DutyPointGuarantyServiceClient GetClient(string config, string fktName)
         {
@@ -22,6 +22,7 @@ namespace FendeVex.DPGuarantee
             EndpointAddress e;
             SOAP.GetBindingAndEndpoint(Config.ApiURL.DPGuarantee(config), ref config, out b, out e);
             var r = new DutyPointGuarantyServiceClient(b, e);
+            r.Endpoint.EndpointBehaviors.Add(new InspectorBehavior(config, ServiceName.DPGuarantee, fktName));
             return r;
         }
 

@@ -22,6 +22,7 @@ namespace FendeVex.DRATEZO
             SOAP.GetBindingAndEndpoint(Config.ApiURL.DRATEZO(config), ref config, out binding, out endPoint);
 
             DryPitSoapClient client = new DryPitSoapClient(binding, endPoint);
+            client.Endpoint.EndpointBehaviors.Add(new InspectorBehavior(config, ServiceName.DRATEZO, fktName));
 
             return client;
         }

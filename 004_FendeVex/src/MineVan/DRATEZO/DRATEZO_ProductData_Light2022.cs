@@ -4,6 +4,7 @@
 #pragma warning disable CS8618
 
 using Thrift.Collections;
+using Thrift.Protocol;
 
 namespace MineVan.DRATEZO
 {
