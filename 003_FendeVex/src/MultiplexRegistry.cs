@@ -12,6 +12,10 @@ namespace FendeVex
             multiplex.RegisterProcessor(MineVan.Management.ManagementConstants.MANAGEMENT_SERVICE_NAME, new MineVan.Management.Management.AsyncProcessor(new Management.HandlerImpl(pipeName)));
             multiplex.RegisterProcessor(MineVan.DPGuarantee.DPGuaranteeConstants.DP_GUARANTEE_SERVICE_NAME, new MineVan.DPGuarantee.DPGuarantee.AsyncProcessor(new DPGuarantee.DPGuaranteeImpl()));
             multiplex.RegisterProcessor(MineVan.DRATEZO.DRATEZOConstants.DRATEZO_SERVICE_NAME, new MineVan.DRATEZO.DRATEZO.AsyncProcessor(new DRATEZO.DRATEZOImpl()));
+            multiplex.RegisterProcessor(MineVan.SludgeHandling.SludgeHandlingConstants.SLUDGE_HANDLING_SERVICE_NAME, new MineVan.SludgeHandling.SludgeHandling.AsyncProcessor(new SludgeHandling.SludgeHandlingImpl()));
+            multiplex.RegisterProcessor(MineVan.PerformanceExt.PerformanceExtConstants.PERFORMANCE_EXT_SERVICE_NAME, new MineVan.PerformanceExt.PerformanceExt.AsyncProcessor(new PerformanceExt.PerformanceExtImpl()));
+            multiplex.RegisterProcessor(MineVan.CSIS.CSISConstants.CSIS_SERVICE_NAME, new MineVan.CSIS.CSIS.AsyncProcessor(new CSIS.CSISImpl()));
+            multiplex.RegisterProcessor(MineVan.EnergyAnalysisV2.EnergyAnalysisV2Constants.ENERGY_ANALYSIS_SERVICE_NAME, new MineVan.EnergyAnalysisV2.EnergyAnalysisV2.AsyncProcessor(new EnergyReport.EnergyAnalysisImpl()));
         }
     }
 }

@@ -10,5 +10,9 @@ var app = builder.Build();
 // Each stand-in service maps its endpoints here.
 DutyPointGuarantee.Map(app);
 DryPit.Map(app);
+SludgeSelection.Map(app);
+PerformanceServiceExt.Map(app);
+Csis.Map(app);
+EnergyReport.Map(app);
 
 app.Run();
