@@ -10,6 +10,8 @@ var app = builder.Build();
 // Each stand-in service maps its endpoints here.
 PerformanceHost.Map(app);
 ProductConfigurations.Map(app);
+DutyPointGuarantee.Map(app);
+DryPit.Map(app);
 SludgeSelection.Map(app);
 PerformanceServiceExt.Map(app);
 TeldaviaRest.Map(app);
