@@ -10,6 +10,8 @@ namespace FendeVex
         internal static void RegisterServices(TMultiplexedProcessor multiplex, string pipeName)
         {
             multiplex.RegisterProcessor(MineVan.Management.ManagementConstants.MANAGEMENT_SERVICE_NAME, new MineVan.Management.Management.AsyncProcessor(new Management.HandlerImpl(pipeName)));
+            multiplex.RegisterProcessor(MineVan.IntegratedDrv.IntegratedDrvConstants.IVAN_SERVICE_NAME, new MineVan.IntegratedDrv.IVAN.AsyncProcessor(new IntegratedDrv.IntegratedDrvImpl()));
+            multiplex.RegisterProcessor(MineVan.IntegratedDrv.IntegratedDrvConstants.CONCERTOR_OFFLINE_SERVICE_NAME, new MineVan.IntegratedDrv.ConcertorOffline.AsyncProcessor(new ConcertorOffline.ConcertorOfflineImpl()));
         }
     }
 }

@@ -2,9 +2,7 @@ using System;
 using System.ServiceModel;
 using Ralvotix.Utils;
 using Renmefen.Basics;
-using Renmefen.Daten;
 using MineVan;
-using ThriftApi = Renmefen.Basics.MineVan;
 
 namespace FendeVex
 {

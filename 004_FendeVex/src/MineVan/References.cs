@@ -403,6 +403,8 @@ namespace MineVan.IntegratedDrv {
     public static class IntegratedDrvConstants {
         
         public const string IVAN_SERVICE_NAME = "IVAN";
+        
+        public const string CONCERTOR_OFFLINE_SERVICE_NAME = "ConcertorOffline";
     }
     
     /// <summary>

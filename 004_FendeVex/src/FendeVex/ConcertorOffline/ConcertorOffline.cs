@@ -16,10 +16,11 @@ namespace FendeVex.ConcertorOffline {
         private static OfflineConcertorServiceClient GetClient(string config, string fktName)
         {
             // config is passed by ref, so GetBindingAndEndpoint may replace it before the client
-            // is built. The fktName argument is accepted but not used.
+            // is built.
             SOAP.GetBindingAndEndpoint(Config.ApiURL.IVAN(config), ref config, out Binding b, out EndpointAddress add);
 
             OfflineConcertorServiceClient c = new OfflineConcertorServiceClient(b, add);
+            c.Endpoint.EndpointBehaviors.Add(new InspectorBehavior(config, ServiceName.ConcertorOffline, fktName));
 
             return c;
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 
-using Renmefen.Basics;
 
 using OService =Jaltelio.Performance.OfflineConcertorService.Model;
 using MineVan;
@@ -30,9 +29,7 @@ namespace FendeVex.ConcertorOffline
 				// Disposing the stopwatch ends the timing even when the body throws.
 				using (new StopwatchEx(this))
 				{
-					// This message names GetAllPumpData although the method is
-					// GetDataPlateByModuleChain.
-					throw new NotImplementedException("GetAllPumpData");
+					throw new NotImplementedException("GetDataPlateByModuleChain");
 				}
 			}
 			catch (FendeVexException)
@@ -77,7 +74,7 @@ namespace FendeVex.ConcertorOffline
 				ServerVars.IncrementCounter(ServerVars.Counter.ConcertorOfflineCalls);
 				using (new StopwatchEx(this))
 				{
-					throw new NotImplementedException("GetAllPumpData");
+					throw new NotImplementedException("GetEXApprovalsByModuleChain");
 				}
 			}
 			catch (FendeVexException)
@@ -98,7 +95,7 @@ namespace FendeVex.ConcertorOffline
 				ServerVars.IncrementCounter(ServerVars.Counter.ConcertorOfflineCalls);
 				using (new StopwatchEx(this))
 				{
-					throw new NotImplementedException("GetAllPumpData");
+					throw new NotImplementedException("GetCaptComparisonPerformanceData");
 				}
 			}
 			catch (FendeVexException)
@@ -172,7 +169,7 @@ namespace FendeVex.ConcertorOffline
 				ServerVars.IncrementCounter(ServerVars.Counter.ConcertorOfflineCalls);
 				using (new StopwatchEx(this))
 				{
-					throw new NotImplementedException("GetAllPumpData");
+					throw new NotImplementedException("GetSalesCodes");
 				}
 			}
 			catch (FendeVexException)
@@ -193,7 +190,7 @@ namespace FendeVex.ConcertorOffline
 				ServerVars.IncrementCounter(ServerVars.Counter.ConcertorOfflineCalls);
 				using (new StopwatchEx(this))
 				{
-					throw new NotImplementedException("GetAllPumpData");
+					throw new NotImplementedException("GetVersionCodes");
 				}
 			}
 			catch (FendeVexException)
@@ -214,7 +211,7 @@ namespace FendeVex.ConcertorOffline
 				ServerVars.IncrementCounter(ServerVars.Counter.ConcertorOfflineCalls);
 				using (new StopwatchEx(this))
 				{
-					throw new NotImplementedException("GetAllPumpData");
+					throw new NotImplementedException("GetConfigurations");
 				}
 			}
 			catch (FendeVexException)

@@ -28,7 +28,7 @@ namespace FendeVex.IntegratedDrv
                 MineVan.IntegratedDrv.TemperatureDependedValue o =
                     new MineVan.IntegratedDrv.TemperatureDependedValue();
                 o.AmbientTemperature = arr[i].AmbientTemperature;
-                o.Value = arr[i].Value;
+                o.Value = (double)arr[i].Value;
                 l.Add(o);
             }
             return l;
@@ -48,39 +48,39 @@ namespace FendeVex.IntegratedDrv
             dpl.ApprovedDriveUnit = dp.ApprovedDriveUnit;
             dpl.AtexCode = dp.AtexCode;
             dpl.Brand = dp.Brand;
-            dpl.CosPhi = dp.CosPhi;
-            dpl.CurrentRatedAtMaxVoltage = dp.CurrentRatedAtMaxVoltage;
-            dpl.CurrentRatedAtMinVoltage = dp.CurrentRatedAtMinVoltage;
+            dpl.CosPhi = (double)dp.CosPhi;
+            dpl.CurrentRatedAtMaxVoltage = (double)dp.CurrentRatedAtMaxVoltage;
+            dpl.CurrentRatedAtMinVoltage = (double)dp.CurrentRatedAtMinVoltage;
             dpl.DischargeDiameter = dp.DischargeDiameter;
             dpl.DutyClass = dp.DutyClass;
-            dpl.Frequency = dp.Frequency;
-            dpl.GearBoxRatio = dp.GearBoxRatio;
+            dpl.Frequency = (double)dp.Frequency;
+            dpl.GearBoxRatio = (double)dp.GearBoxRatio;
             dpl.HydraulicEndType = dp.HydraulicEndType;
-            dpl.ImpellerDiameter = dp.ImpellerDiameter;
+            dpl.ImpellerDiameter = (double)dp.ImpellerDiameter;
             // The three temperature-dependent power lists pass through TempDepValArrayToList, so
             // each is null when the service sent none.
             dpl.InputPower = TempDepValArrayToList(dp.InputPower);
             dpl.InstallationType = dp.InstallationType;
             dpl.InsulationClass = dp.InsulationClass;
             dpl.IsSetPowerProduct = dp.IsSetPowerProduct;
-            dpl.MaxAmbientTempEX = dp.MaxAmbientTempEX;
-            dpl.MaxFlow = dp.MaxFlow;
-            dpl.MaxFrequency = dp.MaxFrequency;
-            dpl.MaxHead = dp.MaxHead;
-            dpl.MaxInputPowerEX = dp.MaxInputPowerEX;
-            dpl.MaxPower = dp.MaxPower;
-            dpl.MaxPropellerSpeed = dp.MaxPropellerSpeed;
+            dpl.MaxAmbientTempEX = (double)dp.MaxAmbientTempEX;
+            dpl.MaxFlow = (double)dp.MaxFlow;
+            dpl.MaxFrequency = (double)dp.MaxFrequency;
+            dpl.MaxHead = (double)dp.MaxHead;
+            dpl.MaxInputPowerEX = (double)dp.MaxInputPowerEX;
+            dpl.MaxPower = (double)dp.MaxPower;
+            dpl.MaxPropellerSpeed = (double)dp.MaxPropellerSpeed;
             dpl.MgType = dp.MgType;
-            dpl.MinPower = dp.MinPower;
+            dpl.MinPower = (double)dp.MinPower;
             // Modules is copied only when present. Otherwise the target keeps whatever its
             // constructor set, since ToList on a null array would throw.
             if (dp.Modules != null) {
                 dpl.Modules = dp.Modules.ToList<string>();
             }
             dpl.MotorDenomination = dp.MotorDenomination;
-            dpl.NoLoadCurrent = dp.NoLoadCurrent;
+            dpl.NoLoadCurrent = (double)dp.NoLoadCurrent;
             dpl.NominalSpeed = dp.NominalSpeed;
-            dpl.NominalTorque = dp.NominalTorque;
+            dpl.NominalTorque = (double)dp.NominalTorque;
             dpl.NotifiedBodies = dp.NotifiedBodies;
             dpl.Phases = dp.Phases;
             dpl.PressureCharacteristic = dp.PressureCharacteristic;
@@ -90,9 +90,9 @@ namespace FendeVex.IntegratedDrv
             dpl.RatedPowerKw = TempDepValArrayToList(dp.RatedPowerKw);
             dpl.RotationDirection = dp.RotationDirection;
             dpl.SalesDenomination = dp.SalesDenomination;
-            dpl.StartCurrentAtMaxVoltage = dp.StartCurrentAtMaxVoltage;
-            dpl.StartCurrentAtMinVoltage = dp.StartCurrentAtMinVoltage;
-            dpl.SubmergenceDepth = dp.SubmergenceDepth;
+            dpl.StartCurrentAtMaxVoltage = (double)dp.StartCurrentAtMaxVoltage;
+            dpl.StartCurrentAtMinVoltage = (double)dp.StartCurrentAtMinVoltage;
+            dpl.SubmergenceDepth = (double)dp.SubmergenceDepth;
             dpl.TempClass = dp.TempClass;
             dpl.TestLabApprovalNoF = dp.TestLabApprovalNoF;
             dpl.TestingLabName = dp.TestingLabName;
@@ -156,12 +156,12 @@ namespace FendeVex.IntegratedDrv
             p.IsBaseRating = pd.IsBaseRating;
             p.LimitId = pd.LimitId;
             if (pd.MaxSpeed.HasValue) { p.MaxSpeed = pd.MaxSpeed.Value; }
-            if (pd.MaxTorque.HasValue) { p.MaxTorque = pd.MaxTorque.Value; }
+            if (pd.MaxTorque.HasValue) { p.MaxTorque = (double)pd.MaxTorque.Value; }
             if (pd.MaxVoltage.HasValue) { p.MaxVoltage = pd.MaxVoltage.Value; }
             if (pd.MinSpeed.HasValue) { p.MinSpeed = pd.MinSpeed.Value; }
-            if (pd.MinTorque.HasValue) { p.MinTorque = pd.MinTorque.Value; }
+            if (pd.MinTorque.HasValue) { p.MinTorque = (double)pd.MinTorque.Value; }
             if (pd.MinVoltage.HasValue) { p.MinVoltage = pd.MinVoltage.Value; }
-            p.MomentOfInertia = pd.MomentOfInertia;
+            p.MomentOfInertia = (double)pd.MomentOfInertia;
             p.MotorDenomEdit = pd.MotorDenomEdit;
             p.MotorIssue = pd.MotorIssue;
             p.MotorModule = pd.MotorModule;
@@ -175,12 +175,12 @@ namespace FendeVex.IntegratedDrv
             p.PressureCharacteristic = pd.PressureCharacteristic;
             p.ProductConfigurationId = pd.ProductConfigurationId;
             p.RatedDuId = pd.RatedDuId;
-            p.RatedPowerHp = pd.RatedPowerHp;
-            p.RatedPowerKw = pd.RatedPowerKw;
+            p.RatedPowerHp = (double)pd.RatedPowerHp;
+            p.RatedPowerKw = (double)pd.RatedPowerKw;
             if (pd.Replacing.HasValue) { p.Replacing = pd.Replacing.Value; }
             p.SalesCode = pd.SalesCode;
             p.SealMaxSpeed = pd.SealMaxSpeed;
-            p.SealTorque = pd.SealTorque;
+            p.SealTorque = (double)pd.SealTorque;
             p.Stator = pd.Stator;
             p.Status = pd.Status;
             if (pd.ThroughletDiameter.HasValue) { p.ThroughletDiameter = pd.ThroughletDiameter.Value; }

@@ -3,7 +3,6 @@ namespace FendeVex.IntegratedDrv {
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Threading.Tasks;
-	using XC;
 	using MineVan.IntegratedDrv;
 	using XP = Jaltelio.Performance.PerformanceService.Model;
 	using XL = Jaltelio.Performance.PerformanceService.Model.UtilityModels;
@@ -191,9 +190,8 @@ namespace FendeVex.IntegratedDrv {
 		public static XP.GetCaptInformationRequest GetCaptInformationRequest(MineVan.IntegratedDrv.GetCaptInformationRequest req)
 		{
 			var res = new XP.GetCaptInformationRequest();
-			// Cast by numeric value, not by name, so the Thrift Status enum and the performance
-			// service Status enum must keep the same member values in the same meaning.
-			res.InformationStatus = (Jaltelio.Performance.PerformanceService.Model.Enumerators.Status)req.InformationStatus;
+			// Converted by name: the two Status enums number Trash differently.
+			res.InformationStatus = Enum.Parse<Jaltelio.Performance.PerformanceService.Model.Enumerators.Status>(req.InformationStatus.ToString());
 			res.MotorModule = req.MotorModule;
 			res.NoOfCurvePoints = req.NoOfCurvePoints;
 			res.ProductCode = req.ProductCode;

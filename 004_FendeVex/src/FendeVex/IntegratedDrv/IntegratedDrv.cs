@@ -1,14 +1,16 @@
 #pragma warning disable S3905
 
 using System.Reflection;
+using FendeVex;
+using Basics = FendeVex.Basics;
 
-namespace FendeVex.IntegratedDrv
+namespace Jaltelio.Performance.PerformanceService.Drives
 {
     internal class IntegratedDrv
     {
         /// <summary>
         /// The config name is passed by ref, so GetBindingAndEndpoint may replace it; only the
-        /// local copy changes. fktName is not used here.
+        /// local copy changes.
         /// </summary>
         private static PerformanceService.PerformanceServiceClient GetClient(string config, string fktName)
         {
@@ -18,6 +20,7 @@ namespace FendeVex.IntegratedDrv
             // A new SOAP client per call, so each request uses the binding and address of the
             // config it was given.
             var soapClient = new PerformanceService.PerformanceServiceClient(binding, address);
+            soapClient.Endpoint.EndpointBehaviors.Add(new InspectorBehavior(config, ServiceName.IVAN, fktName));
             return soapClient;
         }
 

@@ -1,4 +1,5 @@
 using Thrift.Collections;
+using Thrift.Protocol;
 
 namespace MineVan.IntegratedDrv
 {

@@ -1,0 +1,11 @@
+namespace Jaltelio.Performance.PerformanceService.Model.MChar {
+    using System.Runtime.Serialization;
+    using System;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PerformanceCheckResponse", Namespace="http://schemas.datacontract.org/2004/07/Jaltelio.Performance.PerformanceService.Model.MChar")]
+    public class PerformanceCheckResponse : Jaltelio.Performance.PerformanceService.Model.BaseResponse {
+    }
+}
