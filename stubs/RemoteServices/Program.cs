@@ -8,5 +8,6 @@ builder.Logging.ClearProviders();
 builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
 var app = builder.Build();
 // Each stand-in service maps its endpoints here.
+PerformanceData.Map(app);
 
 app.Run();
