@@ -9,5 +9,7 @@ builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
 var app = builder.Build();
 // Each stand-in service maps its endpoints here.
 PerformanceData.Map(app);
+PerformanceHost.Map(app);
+ProductConfigurations.Map(app);
 
 app.Run();
