@@ -1,7 +1,8 @@
 // Stand-in for the data lookup operations of the remote performance service IPerformanceService at
 // the IVAN path (GetDataPlateByModuleChain, GetAllPumpData, GetEXApprovalsByModuleChain,
 // GetCaptComparisonPerformanceData, GetSalesCodes, GetVersionCodes, GetConfigurations): it answers
-// from the products in Data/PerformanceData.xml, picked and shaped by each request.
+// from the products in Data/PerformanceData.xml, picked and shaped by each request. Its
+// DutyPointSearch and GetServiceVersion are answered by the hosted PerformanceService.
 using System.Globalization;
 using System.Xml;
 using System.Xml.Linq;
@@ -20,7 +21,7 @@ static class PerformanceData
 
     public static void Map(WebApplication app)
     {
-        app.MapSoap("/PerformanceService.svc", new Dictionary<string, Func<XElement, XElement>>
+        var operations = new Dictionary<string, Func<XElement, XElement>>
         {
             [Action + "GetDataPlateByModuleChain"] = body => Reply("GetDataPlateByModuleChain", DataPlate(body.Element(Tempuri + "request"))),
             [Action + "GetAllPumpData"] = body => Reply("GetAllPumpData", new XElement(Model + "Pumps", Products.SelectMany(Pumps))),
@@ -29,7 +30,12 @@ static class PerformanceData
             [Action + "GetSalesCodes"] = body => Reply("GetSalesCodes", Strings(Products.Select(p => (string)p.Attribute("SalesCode")).Distinct())),
             [Action + "GetVersionCodes"] = body => Reply("GetVersionCodes", Strings(Select(body, "SalesCode").Select(p => (string)p.Attribute("VersionCode")))),
             [Action + "GetConfigurations"] = body => Reply("GetConfigurations", Select(body, "SalesCode", "VersionCode").Select(Configuration)),
-        });
+        };
+        // DutyPointSearch and GetServiceVersion go to the project's own PerformanceService.
+        var hosted = PerformanceHost.Operations("IPerformanceService");
+        foreach (var operation in new[] { "DutyPointSearch", "GetServiceVersion" })
+            operations[Action + operation] = hosted[Action + operation];
+        app.MapSoap(PerformanceHost.Path, operations);
     }
 
     static XElement Reply(string operation, params object[] result) =>
