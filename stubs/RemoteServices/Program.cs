@@ -11,5 +11,11 @@ var app = builder.Build();
 PerformanceData.Map(app);
 PerformanceHost.Map(app);
 ProductConfigurations.Map(app);
+SludgeSelection.Map(app);
+PerformanceServiceExt.Map(app);
+TeldaviaRest.Map(app);
+Plm.Map(app);
+Csis.Map(app);
+EnergyReport.Map(app);
 
 app.Run();
