@@ -12,6 +12,14 @@ public class IntegratedDrvTests(Servers servers)
     Task<IVAN.Client> Ivan() => servers.Client("IVAN", p => new IVAN.Client(p));
 
     [Fact]
+    public async Task DutyPointSearchThroughThePerformanceService()
+    {
+        using var backEnd = new PerformanceBackEnd(servers);
+        using var client = await backEnd.Client("IVAN");
+        await PerformanceBackEnd.SearchesAndValidates(client);
+    }
+
+    [Fact]
     public async Task DataPlateAndApprovalsByModuleChain()
     {
         using var client = await Ivan();

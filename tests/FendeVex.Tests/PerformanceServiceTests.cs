@@ -1,10 +1,12 @@
+extern alias Performance;
+
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.Runtime.Serialization;
 using System.Text;
 using System.Xml.Linq;
-using Jaltelio.Performance.PerformanceService.Model;
-using Jaltelio.Performance.PerformanceService.Model.DutyPointSearchModel;
+using Performance::Jaltelio.Performance.PerformanceService.Model;
+using Performance::Jaltelio.Performance.PerformanceService.Model.DutyPointSearchModel;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -20,6 +22,7 @@ sealed class PerformanceHostCopy : IDisposable
     static readonly HttpClient Http = new();
     readonly string dir = Directory.CreateTempSubdirectory("performance").FullName;
     readonly int port = Servers.FreePort();
+    public int Port => port;
     readonly Process process;
 
     public PerformanceHostCopy(int intervalMs = 3600000)
@@ -209,7 +212,7 @@ public class PerformanceServiceTests
     public async Task GetServiceVersion_AnswersTheAssemblyVersion()
     {
         using var host = new PerformanceHostCopy();
-        Assert.Equal(typeof(Jaltelio.Performance.PerformanceService.PerformanceService).Assembly.GetName().Version.ToString(),
+        Assert.Equal(typeof(Performance::Jaltelio.Performance.PerformanceService.PerformanceService).Assembly.GetName().Version.ToString(),
             (await host.Call("GetServiceVersion")).Value);
     }
 
