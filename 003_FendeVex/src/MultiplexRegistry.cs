@@ -12,6 +12,8 @@ namespace FendeVex
             multiplex.RegisterProcessor(MineVan.Management.ManagementConstants.MANAGEMENT_SERVICE_NAME, new MineVan.Management.Management.AsyncProcessor(new Management.HandlerImpl(pipeName)));
             multiplex.RegisterProcessor(MineVan.IntegratedDrv.IntegratedDrvConstants.IVAN_SERVICE_NAME, new MineVan.IntegratedDrv.IVAN.AsyncProcessor(new IntegratedDrv.IntegratedDrvImpl()));
             multiplex.RegisterProcessor(MineVan.IntegratedDrv.IntegratedDrvConstants.CONCERTOR_OFFLINE_SERVICE_NAME, new MineVan.IntegratedDrv.ConcertorOffline.AsyncProcessor(new ConcertorOffline.ConcertorOfflineImpl()));
+            multiplex.RegisterProcessor(MineVan.DPGuarantee.DPGuaranteeConstants.DP_GUARANTEE_SERVICE_NAME, new MineVan.DPGuarantee.DPGuarantee.AsyncProcessor(new DPGuarantee.DPGuaranteeImpl()));
+            multiplex.RegisterProcessor(MineVan.DRATEZO.DRATEZOConstants.DRATEZO_SERVICE_NAME, new MineVan.DRATEZO.DRATEZO.AsyncProcessor(new DRATEZO.DRATEZOImpl()));
             multiplex.RegisterProcessor(MineVan.SludgeHandling.SludgeHandlingConstants.SLUDGE_HANDLING_SERVICE_NAME, new MineVan.SludgeHandling.SludgeHandling.AsyncProcessor(new SludgeHandling.SludgeHandlingImpl()));
             multiplex.RegisterProcessor(MineVan.PerformanceExt.PerformanceExtConstants.PERFORMANCE_EXT_SERVICE_NAME, new MineVan.PerformanceExt.PerformanceExt.AsyncProcessor(new PerformanceExt.PerformanceExtImpl()));
             multiplex.RegisterProcessor(MineVan.TeldaviaREST.TeldaviaRESTConstants.GOULDSREST_SERVICE_NAME, new MineVan.TeldaviaREST.TeldaviaREST.AsyncProcessor(new TeldaviaREST.HandlerImpl()));

@@ -11,6 +11,8 @@ var app = builder.Build();
 PerformanceData.Map(app);
 PerformanceHost.Map(app);
 ProductConfigurations.Map(app);
+DutyPointGuarantee.Map(app);
+DryPit.Map(app);
 SludgeSelection.Map(app);
 PerformanceServiceExt.Map(app);
 TeldaviaRest.Map(app);
