@@ -36,6 +36,7 @@ public class IntegratedDrvTests(Servers servers)
 
         var error = await Assert.ThrowsAsync<FendeVexException>(() => client.GetEXApprovalsByModuleChainAsync("", Servers.Meta(), "H1-M1-V1"));
         Assert.Contains("No product has the module chain 'H1-M1-V1'", error.Msg);
+        Assert.Equal(2, Directory.GetFiles(Path.Combine(servers.WorkDir, "log", "IVAN"), "*_GetEXApprovalsByModuleChain.xml").Length);
     }
 
     [Fact]
