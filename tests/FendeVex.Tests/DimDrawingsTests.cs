@@ -39,6 +39,7 @@ public class DimDrawingsTests(Servers servers)
 
         var missing = await Assert.ThrowsAsync<FendeVexException>(() => client.GetDrawingByUfidAsync(Servers.Meta(), new GetDrawingByUfid { ufid = "UF-9999" }));
         Assert.Contains("DimDrawingsException", missing.Info);
+        Assert.Equal("Ufid UF-9999 not found", missing.Msg);
     }
 
     [Fact]
@@ -106,7 +107,10 @@ public class DimDrawingsTests(Servers servers)
                 () => new MineVan.TordaraCadCenter.TordaraCadCenter.Client(new TMultiplexedProtocol(protocol, "TordaraCadCenter")).GetDrawingMetaDataAsync(Servers.Meta(), new MineVan.TordaraCadCenter.GetDrawingMetaData { Series = "DX" }),
             };
             foreach (var call in calls)
-                Assert.Contains("DimDrawingsException", (await Assert.ThrowsAsync<FendeVexException>(call)).Info);
+            {
+                var refused = await Assert.ThrowsAsync<FendeVexException>(call);
+                Assert.Equal(("DimDrawingsException", "Invalid user name or password"), (refused.Info.Split(": ")[1], refused.Msg));
+            }
             transport.Close();
         }
         finally

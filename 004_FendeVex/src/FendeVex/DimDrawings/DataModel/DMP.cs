@@ -7,6 +7,11 @@ namespace FendeVex.DimDrawings.DataModel
     public class DimDrawingsException : System.Exception
     {
         public DimDrwError error { get; set; }
+
+        /// <summary>
+        /// The PLM's own message, so it reaches the client in the repackaged exception.
+        /// </summary>
+        public override string Message => error?.message ?? base.Message;
     }
 
     public class DimDrwErrorHelper
