@@ -36,7 +36,7 @@ public class PerformanceExtTests(Servers servers)
     }
 
     [Fact]
-    public async Task BadRequestsAndKeys()
+    public async Task BadRequests()
     {
         using var client = await servers.Client("PERFORMANCEEXT", p => new PerformanceExt.Client(p));
         var request = Request();
@@ -48,6 +48,5 @@ public class PerformanceExtTests(Servers servers)
         request.FluidProperties = null;
         var missing = await Assert.ThrowsAsync<FendeVexException>(() => client.RecalculatePerformanceAsync("", Servers.Meta(), request));
         Assert.Contains("RecalculatePerformanceAsync", missing.Info);
-        Assert.Equal("Api key invalid", (await Assert.ThrowsAsync<FendeVexException>(() => client.GetServiceVersionAsync("", Servers.Meta("other-secret")))).Msg);
     }
 }

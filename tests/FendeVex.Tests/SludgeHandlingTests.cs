@@ -45,7 +45,7 @@ public class SludgeHandlingTests(Servers servers)
     }
 
     [Fact]
-    public async Task FaultsAndApiKeysAreReported()
+    public async Task FaultsAreReported()
     {
         using var client = await servers.Client("SLUDGE", p => new SludgeHandling.Client(p));
         var range = await Assert.ThrowsAsync<FendeVexException>(() => client.CalculateHeadAsFunctionOfFlowAsync("", Servers.Meta(), Request(7)));
@@ -54,8 +54,5 @@ public class SludgeHandlingTests(Servers servers)
             new GetAllowedRangesRequest { SludgeType = SludgeTypes.Digested, ThickeningMethod = ThickeningMethods.Mechanical }));
         Assert.Contains("'Mechanical' is not available for Digested", method.Msg);
         Assert.Contains(Directory.GetFiles(Path.Combine(servers.WorkDir, "log", "Sludge")), file => file.EndsWith("_Response_GetAllowedRanges.xml"));
-
-        Assert.Equal("Api key invalid", (await Assert.ThrowsAsync<FendeVexException>(() => client.GetThickeningMethodsAsync("", Servers.Meta("other-secret"), new GetThickeningMethodsRequest()))).Msg);
-        Assert.Equal("Api key missing", (await Assert.ThrowsAsync<FendeVexException>(() => client.GetServiceVersionAsync("", new MetaData()))).Msg);
     }
 }

@@ -9,16 +9,11 @@ namespace FendeVex.PerformanceExt
     using IAsync = MineVan.PerformanceExt.PerformanceExt.IAsync;
 
     /// <summary>
-    /// Thrift-facing performance extension service: counts and times each call, checks its api
-    /// key, converts the request, calls IPerformanceServiceExt and converts the reply.
+    /// Thrift-facing performance extension service: counts and times each call, converts the
+    /// request, calls IPerformanceServiceExt and converts the reply.
     /// </summary>
     public class PerformanceExtImpl : IAsync
     {
-        private static bool ValidateApiKey(MetaData meta)
-        {
-            return MetaHandler.ValidateApiKey(meta, AllowOldClients.AsConfigured);
-        }
-
         /// <summary>The SOAP service has no version operation.</summary>
         public Task<string> GetServiceVersionAsync(string configName, MetaData meta, CancellationToken cancel)
         {
@@ -27,7 +22,6 @@ namespace FendeVex.PerformanceExt
                 ServerVars.IncrementCounter(ServerVars.Counter.PerformanceExtCalls);
                 using (new StopwatchEx(this, nameof(GetServiceVersionAsync)))
                 {
-                    ValidateApiKey(meta);
                     return Task.FromResult("(call not supported by service)");
                 }
             }
@@ -48,7 +42,6 @@ namespace FendeVex.PerformanceExt
                 ServerVars.IncrementCounter(ServerVars.Counter.PerformanceExtCalls);
                 using (new StopwatchEx(this, nameof(RecalculatePerformanceAsync), 500L))
                 {
-                    ValidateApiKey(meta);
                     var config = MetaHandler.ExtractConfigName(configName, meta);
                     var wr = PEThriftToWsdl.RecalculatePerformanceRequest(request);
                     var ws = PerformanceExt.RecalculatePerformance(config, wr);
