@@ -43,12 +43,12 @@ namespace FendeVex
             // The "Global\" prefix makes the mutex visible across all sessions, so only one server
             // per pipe name runs on the machine.
             string mutexName = "Global\\" + PipeName;
-            // Grants everyone full control so instances started under other accounts can still
-            // open and wait on the same mutex.
             using (var mutex = new Mutex(false, mutexName))
             {
                 if (OperatingSystem.IsWindows())
                 {
+                    // Grants everyone full control so instances started under other accounts can still
+                    // open and wait on the same mutex.
                     var mutexRule = new MutexAccessRule(new System.Security.Principal.SecurityIdentifier(System.Security.Principal.WellKnownSidType.WorldSid, null), MutexRights.FullControl, System.Security.AccessControl.AccessControlType.Allow);
 
                     var mutexSecurity = new System.Security.AccessControl.MutexSecurity();

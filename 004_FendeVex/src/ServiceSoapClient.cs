@@ -5,13 +5,6 @@ public partial class StoreRequest {
     
     [System.ServiceModel.MessageBodyMemberAttribute(Name="Store", Namespace="http://www.welvinex.com/xml/CSIS/", Order=0)]
     public StoreRequestBody Body;
-    
-    public StoreRequest() {
-    }
-    
-    public StoreRequest(StoreRequestBody Body) {
-        this.Body = Body;
-    }
 }
 
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -21,13 +14,6 @@ public partial class StoreRequestBody {
     
     [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
     public www.itt.com.xml.CSIS.Message msg;
-    
-    public StoreRequestBody() {
-    }
-    
-    public StoreRequestBody(www.itt.com.xml.CSIS.Message msg) {
-        this.msg = msg;
-    }
 }
 
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -37,13 +23,6 @@ public partial class StoreResponse {
     
     [System.ServiceModel.MessageBodyMemberAttribute(Name="StoreResponse", Namespace="http://www.welvinex.com/xml/CSIS/", Order=0)]
     public StoreResponseBody Body;
-    
-    public StoreResponse() {
-    }
-    
-    public StoreResponse(StoreResponseBody Body) {
-        this.Body = Body;
-    }
 }
 
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -53,13 +32,6 @@ public partial class StoreResponseBody {
     
     [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
     public string StoreResult;
-    
-    public StoreResponseBody() {
-    }
-    
-    public StoreResponseBody(string StoreResult) {
-        this.StoreResult = StoreResult;
-    }
 }
 
 [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -39,8 +39,8 @@ namespace Ralvotix.Utils
 
     public static string ReadMachineGuid()
     {
-      if ( !OperatingSystem.IsWindows() )
-        return File.ReadAllText( "/etc/machine-id" ).Trim();
+      if (!OperatingSystem.IsWindows())
+        return File.ReadAllText("/etc/machine-id").Trim();
       using (var hLocalMachine = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
       using (var hMachineGuid = hLocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Cryptography", false))
       {

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 
-
 using OService =Jaltelio.Performance.OfflineConcertorService.Model;
 using MineVan;
 using MineVan.IntegratedDrv;
