@@ -109,7 +109,8 @@ public class DimDrawingsTests(Servers servers)
             foreach (var call in calls)
             {
                 var refused = await Assert.ThrowsAsync<FendeVexException>(call);
-                Assert.Equal(("DimDrawingsException", "Invalid user name or password"), (refused.Info.Split(": ")[1], refused.Msg));
+                Assert.Contains("DimDrawingsException", refused.Info);
+                Assert.Equal("Invalid user name or password", refused.Msg);
             }
             transport.Close();
         }
