@@ -228,18 +228,18 @@ namespace AdminAPI
     {
       unchecked
       {
-        // Each set field folds in as hashcode * 397 + its hash. With only SessionID set that is
-        // 157 * 397 = 62329 plus the SessionID hash.
+        // Each set, non-null field folds in as hashcode * 397 + its hash. With only a non-null
+        // SessionID set that is 157 * 397 = 62329 plus the SessionID hash.
         var hashcode = 157;
-        if (__isset.SessionID)
+        if ((SessionID != null) && __isset.SessionID)
         {
           hashcode = (hashcode * 397) + SessionID.GetHashCode();
         }
-        if (__isset.Perfz)
+        if ((Perfz != null) && __isset.Perfz)
         {
           hashcode = (hashcode * 397) + Perfz.GetHashCode();
         }
-        if (__isset.ServerUpSinceUTC)
+        if ((ServerUpSinceUTC != null) && __isset.ServerUpSinceUTC)
         {
           hashcode = (hashcode * 397) + ServerUpSinceUTC.GetHashCode();
         }
