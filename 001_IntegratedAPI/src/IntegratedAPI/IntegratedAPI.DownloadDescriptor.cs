@@ -296,10 +296,10 @@ namespace IntegratedAPI
           hashcode = (hashcode * 397) + FileType.GetHashCode();
         }
         if (__isset.RelativeName) {
-          hashcode = (hashcode * 397) + RelativeName.GetHashCode();
+          hashcode = (hashcode * 397) + (RelativeName?.GetHashCode() ?? 0);
         }
         if (__isset.DownloadUrl) {
-          hashcode = (hashcode * 397) + DownloadUrl.GetHashCode();
+          hashcode = (hashcode * 397) + (DownloadUrl?.GetHashCode() ?? 0);
         }
         if (__isset.FileSize) {
           hashcode = (hashcode * 397) + FileSize.GetHashCode();
@@ -308,7 +308,7 @@ namespace IntegratedAPI
           hashcode = (hashcode * 397) + FileWriteUTC.GetHashCode();
         }
         if (__isset.FileSha1) {
-          hashcode = (hashcode * 397) + FileSha1.GetHashCode();
+          hashcode = (hashcode * 397) + (FileSha1?.GetHashCode() ?? 0);
         }
       }
       return hashcode;
