@@ -173,7 +173,7 @@ namespace IntegratedAPI
         if (__isset.Downloads) {
           hashcode = (hashcode * 397) + TCollections.GetHashCode(Downloads);
         }
-        if (__isset.SessionID) {
+        if (__isset.SessionID && SessionID != null) {
           hashcode = (hashcode * 397) + SessionID.GetHashCode();
         }
       }
