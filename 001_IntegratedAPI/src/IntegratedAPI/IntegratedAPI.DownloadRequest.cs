@@ -219,7 +219,7 @@ namespace IntegratedAPI
     public override int GetHashCode() {
       int hashcode = 157;
       unchecked {
-        if (__isset.ClientLanguage) {
+        if ((ClientLanguage != null) && __isset.ClientLanguage) {
           hashcode = (hashcode * 397) + ClientLanguage.GetHashCode();
         }
         if (__isset.FilesWanted) {
