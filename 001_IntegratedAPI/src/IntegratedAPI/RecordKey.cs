@@ -531,31 +531,31 @@ namespace IntegratedAPI
             // in.
             unchecked {
                 // Each member is added only when its flag is set, and Equals ignores members whose
-                // flag is clear, so equal keys always hash alike. A flagged member is dereferenced
-                // here without a null check, so a flag must not stay set on a null value.
-                if (__isset.GenericKey)
+                // flag is clear, so equal keys always hash alike. A flagged member that is null is
+                // skipped, the same as in WriteAsync.
+                if ((GenericKey != null) && __isset.GenericKey)
                     hashcode = (hashcode * 397) + GenericKey.GetHashCode();
-                if (__isset.ProgTrans)
+                if ((ProgTrans != null) && __isset.ProgTrans)
                     hashcode = (hashcode * 397) + ProgTrans.GetHashCode();
-                if (__isset.ProgCurrency)
+                if ((ProgCurrency != null) && __isset.ProgCurrency)
                     hashcode = (hashcode * 397) + ProgCurrency.GetHashCode();
-                if (__isset.DataObj)
+                if ((DataObj != null) && __isset.DataObj)
                     hashcode = (hashcode * 397) + DataObj.GetHashCode();
-                if (__isset.DataTransOrText)
+                if ((DataTransOrText != null) && __isset.DataTransOrText)
                     hashcode = (hashcode * 397) + DataTransOrText.GetHashCode();
-                if (__isset.DataForms)
+                if ((DataForms != null) && __isset.DataForms)
                     hashcode = (hashcode * 397) + DataForms.GetHashCode();
-                if (__isset.DataItems)
+                if ((DataItems != null) && __isset.DataItems)
                     hashcode = (hashcode * 397) + DataItems.GetHashCode();
-                if (__isset.DataItemInfo)
+                if ((DataItemInfo != null) && __isset.DataItemInfo)
                     hashcode = (hashcode * 397) + DataItemInfo.GetHashCode();
-                if (__isset.DataPrices)
+                if ((DataPrices != null) && __isset.DataPrices)
                     hashcode = (hashcode * 397) + DataPrices.GetHashCode();
-                if (__isset.ProjCompany)
+                if ((ProjCompany != null) && __isset.ProjCompany)
                     hashcode = (hashcode * 397) + ProjCompany.GetHashCode();
-                if (__isset.ProjEmployees)
+                if ((ProjEmployees != null) && __isset.ProjEmployees)
                     hashcode = (hashcode * 397) + ProjEmployees.GetHashCode();
-                if (__isset.ProjProject)
+                if ((ProjProject != null) && __isset.ProjProject)
                     hashcode = (hashcode * 397) + ProjProject.GetHashCode();
             }
             return hashcode;
