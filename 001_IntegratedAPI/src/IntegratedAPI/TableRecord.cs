@@ -45,29 +45,29 @@ namespace IntegratedAPI
         // result is 62329 + h, since 157 * 397 = 62329.
         int hashcode = 157;
         if (__isset.GenericKey)
-          hashcode = (hashcode * 397) + GenericKey.GetHashCode();
+          hashcode = (hashcode * 397) + (GenericKey == null ? 0 : GenericKey.GetHashCode());
         if (__isset.ProgTrans)
-          hashcode = (hashcode * 397) + ProgTrans.GetHashCode();
+          hashcode = (hashcode * 397) + (ProgTrans == null ? 0 : ProgTrans.GetHashCode());
         if (__isset.ProgCurrency)
-          hashcode = (hashcode * 397) + ProgCurrency.GetHashCode();
+          hashcode = (hashcode * 397) + (ProgCurrency == null ? 0 : ProgCurrency.GetHashCode());
         if (__isset.DataObj)
-          hashcode = (hashcode * 397) + DataObj.GetHashCode();
+          hashcode = (hashcode * 397) + (DataObj == null ? 0 : DataObj.GetHashCode());
         if (__isset.DataTransOrText)
-          hashcode = (hashcode * 397) + DataTransOrText.GetHashCode();
+          hashcode = (hashcode * 397) + (DataTransOrText == null ? 0 : DataTransOrText.GetHashCode());
         if (__isset.DataForms)
-          hashcode = (hashcode * 397) + DataForms.GetHashCode();
+          hashcode = (hashcode * 397) + (DataForms == null ? 0 : DataForms.GetHashCode());
         if (__isset.DataItems)
-          hashcode = (hashcode * 397) + DataItems.GetHashCode();
+          hashcode = (hashcode * 397) + (DataItems == null ? 0 : DataItems.GetHashCode());
         if (__isset.DataItemInfo)
-          hashcode = (hashcode * 397) + DataItemInfo.GetHashCode();
+          hashcode = (hashcode * 397) + (DataItemInfo == null ? 0 : DataItemInfo.GetHashCode());
         if (__isset.DataPrices)
-          hashcode = (hashcode * 397) + DataPrices.GetHashCode();
+          hashcode = (hashcode * 397) + (DataPrices == null ? 0 : DataPrices.GetHashCode());
         if (__isset.ProjCompany)
-          hashcode = (hashcode * 397) + ProjCompany.GetHashCode();
+          hashcode = (hashcode * 397) + (ProjCompany == null ? 0 : ProjCompany.GetHashCode());
         if (__isset.ProjEmployees)
-          hashcode = (hashcode * 397) + ProjEmployees.GetHashCode();
+          hashcode = (hashcode * 397) + (ProjEmployees == null ? 0 : ProjEmployees.GetHashCode());
         if (__isset.ProjProject)
-          hashcode = (hashcode * 397) + ProjProject.GetHashCode();
+          hashcode = (hashcode * 397) + (ProjProject == null ? 0 : ProjProject.GetHashCode());
         return hashcode;
       }
     }
