@@ -46,12 +46,16 @@ namespace FendeVex
             }
 
             // With no schema, the port decides it: "host:443" gives https and "host:8080" gives
-            // http. With no schema and no port, the schema stays empty.
+            // http. With no schema and no port, the schema is http.
             if (string.IsNullOrEmpty(schema))
             {
                 if (port != 0)
                 {
                     schema = (port == 443) ? "https" : "http";
+                }
+                else
+                {
+                    schema = "http";
                 }
             }
 
