@@ -142,8 +142,9 @@ namespace FendeVex
             if (response == null)
                 throw new FendeVexException() { Msg = wex.Message }; 
 
-            // Reading the body closes the response. That is why StatusCode is read inside a try
-            // that catches ObjectDisposedException.
+            // Reading the body closes the response. That is why StatusCode is read before the
+            // body is read.
+            int statusCode = (int)response.StatusCode;
             string sData = ReadStringResponse(response);
 
             if (!string.IsNullOrEmpty(sData))
@@ -151,18 +152,11 @@ namespace FendeVex
                 InternalParseExceptionAndThrow(sData);
             }//if
 
-            try
+            throw new FendeVexException()
             {
-                throw new FendeVexException()
-                {
-                    HttpStatusCode = (int)response.StatusCode,
-                    Msg = wex.Message
-                };
-            }
-            catch (ObjectDisposedException)
-            {
-                throw new FendeVexException() { Msg = wex.Message }; 
-            }
+                HttpStatusCode = statusCode,
+                Msg = wex.Message
+            };
         }//ParseExceptionAndThrow
 
         
@@ -196,10 +190,6 @@ namespace FendeVex
                     error = dh.error
                 };
             }//if
-
-            // A body that is not valid JSON throws a parse exception from here instead of the
-            // FendeVexException below.
-            object post = DeserializeData<object>(data);
 
             throw new FendeVexException()
             {
