@@ -64,6 +64,8 @@ public class HandlerImpl : MineVan.TordaraCadCenter.TordaraCadCenter.IAsync
             ServerVars.IncrementCounter(ServerVars.Counter.TordaraCadCenterCalls);
             using var _ = new Ralvotix.Utils.StopwatchEx(this, nameof(GetDrawingMetaDataAsync));
 
+            ValidateApiKey(meta);
+
             var input = ThriftToREST.GetDrawingMetaData(request);
 
             var client = MakeClient(meta);
