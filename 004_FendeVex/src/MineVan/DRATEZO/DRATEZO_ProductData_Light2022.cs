@@ -186,7 +186,7 @@ namespace MineVan.DRATEZO
 			// wrap instead of throwing.
 			unchecked {
 				if (__isset.PartNo) {
-					hashcode = (hashcode * 397) + PartNo.GetHashCode();
+					hashcode = (hashcode * 397) + (PartNo?.GetHashCode() ?? 0);
 				}
 				if (__isset.Include) {
 					hashcode = (hashcode * 397) + Include.GetHashCode();
@@ -783,46 +783,46 @@ namespace MineVan.DRATEZO
 			// instead of throwing.
 			unchecked {
 				if (__isset.ProjectName) {
-					hashcode = (hashcode * 397) + ProjectName.GetHashCode();
+					hashcode = (hashcode * 397) + (ProjectName?.GetHashCode() ?? 0);
 				}
 				if (__isset.Consultant) {
-					hashcode = (hashcode * 397) + Consultant.GetHashCode();
+					hashcode = (hashcode * 397) + (Consultant?.GetHashCode() ?? 0);
 				}
 				if (__isset.ProjectDate) {
-					hashcode = (hashcode * 397) + ProjectDate.GetHashCode();
+					hashcode = (hashcode * 397) + (ProjectDate?.GetHashCode() ?? 0);
 				}
 				if (__isset.Comments) {
-					hashcode = (hashcode * 397) + Comments.GetHashCode();
+					hashcode = (hashcode * 397) + (Comments?.GetHashCode() ?? 0);
 				}
 				if (__isset.CreatedBy) {
-					hashcode = (hashcode * 397) + CreatedBy.GetHashCode();
+					hashcode = (hashcode * 397) + (CreatedBy?.GetHashCode() ?? 0);
 				}
 				if (__isset.Denomination2) {
-					hashcode = (hashcode * 397) + Denomination2.GetHashCode();
+					hashcode = (hashcode * 397) + (Denomination2?.GetHashCode() ?? 0);
 				}
 				if (__isset.Denomination3) {
-					hashcode = (hashcode * 397) + Denomination3.GetHashCode();
+					hashcode = (hashcode * 397) + (Denomination3?.GetHashCode() ?? 0);
 				}
 				if (__isset.DesignedBy) {
-					hashcode = (hashcode * 397) + DesignedBy.GetHashCode();
+					hashcode = (hashcode * 397) + (DesignedBy?.GetHashCode() ?? 0);
 				}
 				if (__isset.Rev) {
-					hashcode = (hashcode * 397) + Rev.GetHashCode();
+					hashcode = (hashcode * 397) + (Rev?.GetHashCode() ?? 0);
 				}
 				if (__isset.DrawnBy) {
-					hashcode = (hashcode * 397) + DrawnBy.GetHashCode();
+					hashcode = (hashcode * 397) + (DrawnBy?.GetHashCode() ?? 0);
 				}
 				if (__isset.CheckedBy) {
-					hashcode = (hashcode * 397) + CheckedBy.GetHashCode();
+					hashcode = (hashcode * 397) + (CheckedBy?.GetHashCode() ?? 0);
 				}
 				if (__isset.ApplicableTo) {
-					hashcode = (hashcode * 397) + ApplicableTo.GetHashCode();
+					hashcode = (hashcode * 397) + (ApplicableTo?.GetHashCode() ?? 0);
 				}
 				if (__isset.Draft) {
-					hashcode = (hashcode * 397) + Draft.GetHashCode();
+					hashcode = (hashcode * 397) + (Draft?.GetHashCode() ?? 0);
 				}
 				if (__isset.EndUser) {
-					hashcode = (hashcode * 397) + EndUser.GetHashCode();
+					hashcode = (hashcode * 397) + (EndUser?.GetHashCode() ?? 0);
 				}
 			}
 			return hashcode;
