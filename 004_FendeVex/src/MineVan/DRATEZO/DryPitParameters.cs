@@ -466,19 +466,19 @@ namespace MineVan.DRATEZO
           hashcode = (hashcode * 397) + DesignInflow.GetHashCode();
         }
         if (__isset.ProjectInformation) {
-          hashcode = (hashcode * 397) + ProjectInformation.GetHashCode();
+          hashcode = (hashcode * 397) + (ProjectInformation?.GetHashCode() ?? 0);
         }
         if (__isset.PumpTypes) {
           hashcode = (hashcode * 397) + TCollections.GetHashCode(PumpTypes);
         }
         if (__isset.PumpOrder) {
-          hashcode = (hashcode * 397) + PumpOrder.GetHashCode();
+          hashcode = (hashcode * 397) + (PumpOrder?.GetHashCode() ?? 0);
         }
         if (__isset.StartLevels) {
-          hashcode = (hashcode * 397) + StartLevels.GetHashCode();
+          hashcode = (hashcode * 397) + (StartLevels?.GetHashCode() ?? 0);
         }
         if (__isset.ElevationsAndLevels) {
-          hashcode = (hashcode * 397) + ElevationsAndLevels.GetHashCode();
+          hashcode = (hashcode * 397) + (ElevationsAndLevels?.GetHashCode() ?? 0);
         }
         if (__isset.StationLayout) {
           hashcode = (hashcode * 397) + StationLayout.GetHashCode();
@@ -490,7 +490,7 @@ namespace MineVan.DRATEZO
           hashcode = (hashcode * 397) + InletDiameter.GetHashCode();
         }
         if (__isset.DrawingHeadUnits) {
-          hashcode = (hashcode * 397) + DrawingHeadUnits.GetHashCode();
+          hashcode = (hashcode * 397) + (DrawingHeadUnits?.GetHashCode() ?? 0);
         }
       }
       return hashcode;
