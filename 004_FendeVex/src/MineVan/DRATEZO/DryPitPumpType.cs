@@ -448,9 +448,9 @@ namespace MineVan.DRATEZO
       int hashcode = 157;
       unchecked {
         if (__isset.DrawingNo)
-          hashcode = (hashcode * 397) + DrawingNo.GetHashCode();
+          hashcode = (hashcode * 397) + (DrawingNo?.GetHashCode() ?? 0);
         if (__isset.SalesId1)
-          hashcode = (hashcode * 397) + SalesId1.GetHashCode();
+          hashcode = (hashcode * 397) + (SalesId1?.GetHashCode() ?? 0);
         if (__isset.Issue)
           hashcode = (hashcode * 397) + Issue.GetHashCode();
         if (__isset.MaxStartsPerHour)
@@ -462,11 +462,11 @@ namespace MineVan.DRATEZO
         if (__isset.NpshrMax)
           hashcode = (hashcode * 397) + NpshrMax.GetHashCode();
         if (__isset.SuctionValve)
-          hashcode = (hashcode * 397) + SuctionValve.GetHashCode();
+          hashcode = (hashcode * 397) + (SuctionValve?.GetHashCode() ?? 0);
         if (__isset.CheckValve)
-          hashcode = (hashcode * 397) + CheckValve.GetHashCode();
+          hashcode = (hashcode * 397) + (CheckValve?.GetHashCode() ?? 0);
         if (__isset.Discharge)
-          hashcode = (hashcode * 397) + Discharge.GetHashCode();
+          hashcode = (hashcode * 397) + (Discharge?.GetHashCode() ?? 0);
       }
       return hashcode;
     }
