@@ -843,45 +843,45 @@ namespace MineVan.Documents
       int hashcode = 157;
       unchecked {
         if((__isset.ID))
-          hashcode = (hashcode * 397) + ID.GetHashCode();
+          hashcode = (hashcode * 397) + (ID?.GetHashCode() ?? 0);
         if((__isset.BrandName))
-          hashcode = (hashcode * 397) + BrandName.GetHashCode();
+          hashcode = (hashcode * 397) + (BrandName?.GetHashCode() ?? 0);
         if((__isset.SalesCode))
-          hashcode = (hashcode * 397) + SalesCode.GetHashCode();
+          hashcode = (hashcode * 397) + (SalesCode?.GetHashCode() ?? 0);
         if((__isset.VersionCode))
-          hashcode = (hashcode * 397) + VersionCode.GetHashCode();
+          hashcode = (hashcode * 397) + (VersionCode?.GetHashCode() ?? 0);
         if((__isset.HydraulicEndType))
-          hashcode = (hashcode * 397) + HydraulicEndType.GetHashCode();
+          hashcode = (hashcode * 397) + (HydraulicEndType?.GetHashCode() ?? 0);
         if((__isset.InstallationType))
-          hashcode = (hashcode * 397) + InstallationType.GetHashCode();
+          hashcode = (hashcode * 397) + (InstallationType?.GetHashCode() ?? 0);
         if((__isset.PressureCharacteristic))
-          hashcode = (hashcode * 397) + PressureCharacteristic.GetHashCode();
+          hashcode = (hashcode * 397) + (PressureCharacteristic?.GetHashCode() ?? 0);
         if((__isset.Frequency))
-          hashcode = (hashcode * 397) + Frequency.GetHashCode();
+          hashcode = (hashcode * 397) + (Frequency?.GetHashCode() ?? 0);
         if((__isset.DocumentType))
-          hashcode = (hashcode * 397) + DocumentType.GetHashCode();
+          hashcode = (hashcode * 397) + (DocumentType?.GetHashCode() ?? 0);
         if((__isset.Language))
-          hashcode = (hashcode * 397) + Language.GetHashCode();
+          hashcode = (hashcode * 397) + (Language?.GetHashCode() ?? 0);
         if((__isset.Revision))
-          hashcode = (hashcode * 397) + Revision.GetHashCode();
+          hashcode = (hashcode * 397) + (Revision?.GetHashCode() ?? 0);
         if((__isset.FileName))
-          hashcode = (hashcode * 397) + FileName.GetHashCode();
+          hashcode = (hashcode * 397) + (FileName?.GetHashCode() ?? 0);
         if((__isset.LifecycleState))
-          hashcode = (hashcode * 397) + LifecycleState.GetHashCode();
+          hashcode = (hashcode * 397) + (LifecycleState?.GetHashCode() ?? 0);
         if((__isset.ModifiedDate))
-          hashcode = (hashcode * 397) + ModifiedDate.GetHashCode();
+          hashcode = (hashcode * 397) + (ModifiedDate?.GetHashCode() ?? 0);
         if((__isset.Region))
-          hashcode = (hashcode * 397) + Region.GetHashCode();
+          hashcode = (hashcode * 397) + (Region?.GetHashCode() ?? 0);
         if((__isset.DisplayName))
-          hashcode = (hashcode * 397) + DisplayName.GetHashCode();
+          hashcode = (hashcode * 397) + (DisplayName?.GetHashCode() ?? 0);
         if((__isset.Issue))
-          hashcode = (hashcode * 397) + Issue.GetHashCode();
+          hashcode = (hashcode * 397) + (Issue?.GetHashCode() ?? 0);
         if((__isset.ValidFrom))
-          hashcode = (hashcode * 397) + ValidFrom.GetHashCode();
+          hashcode = (hashcode * 397) + (ValidFrom?.GetHashCode() ?? 0);
         if((__isset.ValidThru))
-          hashcode = (hashcode * 397) + ValidThru.GetHashCode();
+          hashcode = (hashcode * 397) + (ValidThru?.GetHashCode() ?? 0);
         if((__isset.DownloadURL))
-          hashcode = (hashcode * 397) + DownloadURL.GetHashCode();
+          hashcode = (hashcode * 397) + (DownloadURL?.GetHashCode() ?? 0);
       }
       return hashcode;
     }
