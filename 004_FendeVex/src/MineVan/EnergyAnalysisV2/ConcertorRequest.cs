@@ -856,7 +856,7 @@ namespace MineVan.EnergyAnalysisV2
         }
         if((__isset.baseVars))
         {
-          hashcode = (hashcode * 397) + BaseVars.GetHashCode();
+          hashcode = (hashcode * 397) + (BaseVars?.GetHashCode() ?? 0);
         }
       }
       return hashcode;
