@@ -653,10 +653,10 @@ namespace MineVan.IntegratedDrv
         if (__isset.ImpellerDiameter) {
           hashcode = (hashcode * 397) + ImpellerDiameter.GetHashCode();
         }
-        if (__isset.ImpellerDrawingNumber) {
+        if ((ImpellerDrawingNumber != null) && __isset.ImpellerDrawingNumber) {
           hashcode = (hashcode * 397) + ImpellerDrawingNumber.GetHashCode();
         }
-        if (__isset.InstallationType) {
+        if ((InstallationType != null) && __isset.InstallationType) {
           hashcode = (hashcode * 397) + InstallationType.GetHashCode();
         }
         if (__isset.MaxVoltage) {
@@ -665,7 +665,7 @@ namespace MineVan.IntegratedDrv
         if (__isset.MinVoltage) {
           hashcode = (hashcode * 397) + MinVoltage.GetHashCode();
         }
-        if (__isset.MotorDenomination) {
+        if ((MotorDenomination != null) && __isset.MotorDenomination) {
           hashcode = (hashcode * 397) + MotorDenomination.GetHashCode();
         }
         if (__isset.NoOfPhases) {
