@@ -177,7 +177,7 @@ namespace MineVan.IntegratedDrv
         if (__isset.Curves)
           hashcode = (hashcode * 397) + Thrift.Collections.TCollections.GetHashCode(Curves);
         if (__isset._base)
-          hashcode = (hashcode * 397) + _base.GetHashCode();
+          hashcode = (hashcode * 397) + (_base != null ? _base.GetHashCode() : 0);
       }
       return hashcode;
     }
