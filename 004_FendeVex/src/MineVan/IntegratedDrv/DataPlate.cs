@@ -2135,15 +2135,15 @@ namespace MineVan.IntegratedDrv
         // only means something inside one running process. It is not fit for storing or sending to
         // another service.
         if(__isset.ApprovalAccordingTo)
-          hashcode = (hashcode * 397) + ApprovalAccordingTo.GetHashCode();
+          hashcode = (hashcode * 397) + (ApprovalAccordingTo?.GetHashCode() ?? 0);
         if(__isset.ApprovalType)
-          hashcode = (hashcode * 397) + ApprovalType.GetHashCode();
+          hashcode = (hashcode * 397) + (ApprovalType?.GetHashCode() ?? 0);
         if(__isset.ApprovedDriveUnit)
-          hashcode = (hashcode * 397) + ApprovedDriveUnit.GetHashCode();
+          hashcode = (hashcode * 397) + (ApprovedDriveUnit?.GetHashCode() ?? 0);
         if(__isset.AtexCode)
-          hashcode = (hashcode * 397) + AtexCode.GetHashCode();
+          hashcode = (hashcode * 397) + (AtexCode?.GetHashCode() ?? 0);
         if(__isset.Brand)
-          hashcode = (hashcode * 397) + Brand.GetHashCode();
+          hashcode = (hashcode * 397) + (Brand?.GetHashCode() ?? 0);
         if(__isset.CosPhi)
           hashcode = (hashcode * 397) + CosPhi.GetHashCode();
         if(__isset.CurrentRatedAtMaxVoltage)
@@ -2151,15 +2151,15 @@ namespace MineVan.IntegratedDrv
         if(__isset.CurrentRatedAtMinVoltage)
           hashcode = (hashcode * 397) + CurrentRatedAtMinVoltage.GetHashCode();
         if(__isset.DischargeDiameter)
-          hashcode = (hashcode * 397) + DischargeDiameter.GetHashCode();
+          hashcode = (hashcode * 397) + (DischargeDiameter?.GetHashCode() ?? 0);
         if(__isset.DutyClass)
-          hashcode = (hashcode * 397) + DutyClass.GetHashCode();
+          hashcode = (hashcode * 397) + (DutyClass?.GetHashCode() ?? 0);
         if(__isset.Frequency)
           hashcode = (hashcode * 397) + Frequency.GetHashCode();
         if(__isset.GearBoxRatio)
           hashcode = (hashcode * 397) + GearBoxRatio.GetHashCode();
         if(__isset.HydraulicEndType)
-          hashcode = (hashcode * 397) + HydraulicEndType.GetHashCode();
+          hashcode = (hashcode * 397) + (HydraulicEndType?.GetHashCode() ?? 0);
         if(__isset.ImpellerDiameter)
           hashcode = (hashcode * 397) + ImpellerDiameter.GetHashCode();
         // Lists hash through TCollections so the result follows the contents, matching the content
@@ -2167,9 +2167,9 @@ namespace MineVan.IntegratedDrv
         if(__isset.InputPower)
           hashcode = (hashcode * 397) + TCollections.GetHashCode(InputPower);
         if(__isset.InstallationType)
-          hashcode = (hashcode * 397) + InstallationType.GetHashCode();
+          hashcode = (hashcode * 397) + (InstallationType?.GetHashCode() ?? 0);
         if(__isset.InsulationClass)
-          hashcode = (hashcode * 397) + InsulationClass.GetHashCode();
+          hashcode = (hashcode * 397) + (InsulationClass?.GetHashCode() ?? 0);
         // A bool contributes 1 for true and 0 for false, so a flagged false still differs from
         // unset by the extra multiply step.
         if(__isset.IsSetPowerProduct)
@@ -2189,13 +2189,13 @@ namespace MineVan.IntegratedDrv
         if(__isset.MaxPropellerSpeed)
           hashcode = (hashcode * 397) + MaxPropellerSpeed.GetHashCode();
         if(__isset.MgType)
-          hashcode = (hashcode * 397) + MgType.GetHashCode();
+          hashcode = (hashcode * 397) + (MgType?.GetHashCode() ?? 0);
         if(__isset.MinPower)
           hashcode = (hashcode * 397) + MinPower.GetHashCode();
         if(__isset.Modules)
           hashcode = (hashcode * 397) + TCollections.GetHashCode(Modules);
         if(__isset.MotorDenomination)
-          hashcode = (hashcode * 397) + MotorDenomination.GetHashCode();
+          hashcode = (hashcode * 397) + (MotorDenomination?.GetHashCode() ?? 0);
         if(__isset.NoLoadCurrent)
           hashcode = (hashcode * 397) + NoLoadCurrent.GetHashCode();
         if(__isset.NominalSpeed)
@@ -2203,13 +2203,13 @@ namespace MineVan.IntegratedDrv
         if(__isset.NominalTorque)
           hashcode = (hashcode * 397) + NominalTorque.GetHashCode();
         if(__isset.NotifiedBodies)
-          hashcode = (hashcode * 397) + NotifiedBodies.GetHashCode();
+          hashcode = (hashcode * 397) + (NotifiedBodies?.GetHashCode() ?? 0);
         if(__isset.Phases)
           hashcode = (hashcode * 397) + Phases.GetHashCode();
         if(__isset.PressureCharacteristic)
-          hashcode = (hashcode * 397) + PressureCharacteristic.GetHashCode();
+          hashcode = (hashcode * 397) + (PressureCharacteristic?.GetHashCode() ?? 0);
         if(__isset.ProductAppro)
-          hashcode = (hashcode * 397) + ProductAppro.GetHashCode();
+          hashcode = (hashcode * 397) + (ProductAppro?.GetHashCode() ?? 0);
         if(__isset.PropellerSpeed)
           hashcode = (hashcode * 397) + PropellerSpeed.GetHashCode();
         if(__isset.RatedPowerHp)
@@ -2217,9 +2217,9 @@ namespace MineVan.IntegratedDrv
         if(__isset.RatedPowerKw)
           hashcode = (hashcode * 397) + TCollections.GetHashCode(RatedPowerKw);
         if(__isset.RotationDirection)
-          hashcode = (hashcode * 397) + RotationDirection.GetHashCode();
+          hashcode = (hashcode * 397) + (RotationDirection?.GetHashCode() ?? 0);
         if(__isset.SalesDenomination)
-          hashcode = (hashcode * 397) + SalesDenomination.GetHashCode();
+          hashcode = (hashcode * 397) + (SalesDenomination?.GetHashCode() ?? 0);
         if(__isset.StartCurrentAtMaxVoltage)
           hashcode = (hashcode * 397) + StartCurrentAtMaxVoltage.GetHashCode();
         if(__isset.StartCurrentAtMinVoltage)
@@ -2227,13 +2227,13 @@ namespace MineVan.IntegratedDrv
         if(__isset.SubmergenceDepth)
           hashcode = (hashcode * 397) + SubmergenceDepth.GetHashCode();
         if(__isset.TempClass)
-          hashcode = (hashcode * 397) + TempClass.GetHashCode();
+          hashcode = (hashcode * 397) + (TempClass?.GetHashCode() ?? 0);
         if(__isset.TestLabApprovalNoF)
-          hashcode = (hashcode * 397) + TestLabApprovalNoF.GetHashCode();
+          hashcode = (hashcode * 397) + (TestLabApprovalNoF?.GetHashCode() ?? 0);
         if(__isset.TestingLabName)
-          hashcode = (hashcode * 397) + TestingLabName.GetHashCode();
+          hashcode = (hashcode * 397) + (TestingLabName?.GetHashCode() ?? 0);
         if(__isset.TypeOfEn)
-          hashcode = (hashcode * 397) + TypeOfEn.GetHashCode();
+          hashcode = (hashcode * 397) + (TypeOfEn?.GetHashCode() ?? 0);
         if(__isset.VfdOutputFrequency)
           hashcode = (hashcode * 397) + VfdOutputFrequency.GetHashCode();
         if(__isset.VoltageMaximum)
