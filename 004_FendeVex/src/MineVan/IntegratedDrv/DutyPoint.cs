@@ -259,7 +259,7 @@ namespace MineVan.IntegratedDrv
           hashcode = (hashcode * 397) + Flow.GetHashCode();
         if (__isset.StaticHead)
           hashcode = (hashcode * 397) + StaticHead.GetHashCode();
-        if (__isset.SystemCurve)
+        if ((SystemCurve != null) && __isset.SystemCurve)
           hashcode = (hashcode * 397) + SystemCurve.GetHashCode();
         if (__isset.TotalHead)
           hashcode = (hashcode * 397) + TotalHead.GetHashCode();
