@@ -1791,9 +1791,9 @@ namespace MineVan.PerfDataService
           hashcode = (hashcode * 397) + Issue.GetHashCode();
         if (__isset.Status)
           hashcode = (hashcode * 397) + Status.GetHashCode();
-        if (__isset.ValidFrom)
+        if ((ValidFrom != null) && __isset.ValidFrom)
           hashcode = (hashcode * 397) + ValidFrom.GetHashCode();
-        if (__isset.ValidThru)
+        if ((ValidThru != null) && __isset.ValidThru)
           hashcode = (hashcode * 397) + ValidThru.GetHashCode();
         // List hashes come from TCollections so they follow the same element-wise notion of
         // equality used in Equals.
@@ -1801,7 +1801,7 @@ namespace MineVan.PerfDataService
           hashcode = (hashcode * 397) + TCollections.GetHashCode(Approvals);
         if (__isset.SalesStatus)
           hashcode = (hashcode * 397) + SalesStatus.GetHashCode();
-        if (__isset.Product)
+        if ((Product != null) && __isset.Product)
           hashcode = (hashcode * 397) + Product.GetHashCode();
         if (__isset.BallFreePassage)
           hashcode = (hashcode * 397) + BallFreePassage.GetHashCode();
@@ -1813,27 +1813,27 @@ namespace MineVan.PerfDataService
           hashcode = (hashcode * 397) + OutletDiameter.GetHashCode();
         if (__isset.Frequency)
           hashcode = (hashcode * 397) + Frequency.GetHashCode();
-        if (__isset.GearboxModule)
+        if ((GearboxModule != null) && __isset.GearboxModule)
           hashcode = (hashcode * 397) + GearboxModule.GetHashCode();
         if (__isset.GearboxRatio)
           hashcode = (hashcode * 397) + GearboxRatio.GetHashCode();
-        if (__isset.HydraulicEndType)
+        if ((HydraulicEndType != null) && __isset.HydraulicEndType)
           hashcode = (hashcode * 397) + HydraulicEndType.GetHashCode();
-        if (__isset.ImpellerModule)
+        if ((ImpellerModule != null) && __isset.ImpellerModule)
           hashcode = (hashcode * 397) + ImpellerModule.GetHashCode();
         if (__isset.InletDiameter)
           hashcode = (hashcode * 397) + InletDiameter.GetHashCode();
         if (__isset.InstallationWeight)
           hashcode = (hashcode * 397) + InstallationWeight.GetHashCode();
-        if (__isset.InstallIControls)
+        if ((InstallIControls != null) && __isset.InstallIControls)
           hashcode = (hashcode * 397) + InstallIControls.GetHashCode();
-        if (__isset.InstallationType)
+        if ((InstallationType != null) && __isset.InstallationType)
           hashcode = (hashcode * 397) + InstallationType.GetHashCode();
-        if (__isset.InsulationClass)
+        if ((InsulationClass != null) && __isset.InsulationClass)
           hashcode = (hashcode * 397) + InsulationClass.GetHashCode();
-        if (__isset.MotorDenomination)
+        if ((MotorDenomination != null) && __isset.MotorDenomination)
           hashcode = (hashcode * 397) + MotorDenomination.GetHashCode();
-        if (__isset.MotorModule)
+        if ((MotorModule != null) && __isset.MotorModule)
           hashcode = (hashcode * 397) + MotorModule.GetHashCode();
         if (__isset.NumberOfBladesVanes)
           hashcode = (hashcode * 397) + NumberOfBladesVanes.GetHashCode();
@@ -1843,31 +1843,31 @@ namespace MineVan.PerfDataService
           hashcode = (hashcode * 397) + NumberOfPoles.GetHashCode();
         if (__isset.PdbConfigurationId)
           hashcode = (hashcode * 397) + PdbConfigurationId.GetHashCode();
-        if (__isset.PressureCharacteristic)
+        if ((PressureCharacteristic != null) && __isset.PressureCharacteristic)
           hashcode = (hashcode * 397) + PressureCharacteristic.GetHashCode();
-        if (__isset.SealModule)
+        if ((SealModule != null) && __isset.SealModule)
           hashcode = (hashcode * 397) + SealModule.GetHashCode();
         if (__isset.SealTorque)
           hashcode = (hashcode * 397) + SealTorque.GetHashCode();
-        if (__isset.VoluteModule)
+        if ((VoluteModule != null) && __isset.VoluteModule)
           hashcode = (hashcode * 397) + VoluteModule.GetHashCode();
-        if (__isset.SettingsModule)
+        if ((SettingsModule != null) && __isset.SettingsModule)
           hashcode = (hashcode * 397) + SettingsModule.GetHashCode();
-        if (__isset.SalesCodeDriveUnit)
+        if ((SalesCodeDriveUnit != null) && __isset.SalesCodeDriveUnit)
           hashcode = (hashcode * 397) + SalesCodeDriveUnit.GetHashCode();
-        if (__isset.Created)
+        if ((Created != null) && __isset.Created)
           hashcode = (hashcode * 397) + Created.GetHashCode();
-        if (__isset.LastUpdate)
+        if ((LastUpdate != null) && __isset.LastUpdate)
           hashcode = (hashcode * 397) + LastUpdate.GetHashCode();
-        if (__isset.ImpellerMaterialStdNo)
+        if ((ImpellerMaterialStdNo != null) && __isset.ImpellerMaterialStdNo)
           hashcode = (hashcode * 397) + ImpellerMaterialStdNo.GetHashCode();
-        if (__isset.StatorCoverMaterialStdNo)
+        if ((StatorCoverMaterialStdNo != null) && __isset.StatorCoverMaterialStdNo)
           hashcode = (hashcode * 397) + StatorCoverMaterialStdNo.GetHashCode();
-        if (__isset.VoluteMaterialStdNo)
+        if ((VoluteMaterialStdNo != null) && __isset.VoluteMaterialStdNo)
           hashcode = (hashcode * 397) + VoluteMaterialStdNo.GetHashCode();
         if (__isset.ApplicationPerformance)
           hashcode = (hashcode * 397) + TCollections.GetHashCode(ApplicationPerformance);
-        if (__isset.ConfigurationMetaData)
+        if ((ConfigurationMetaData != null) && __isset.ConfigurationMetaData)
           hashcode = (hashcode * 397) + ConfigurationMetaData.GetHashCode();
         if (__isset.ConfigurationLimits)
           hashcode = (hashcode * 397) + TCollections.GetHashCode(ConfigurationLimits);
