@@ -714,37 +714,37 @@ namespace MineVan.PerfDataService
         // the same hash. The fields are visited in the same order as Equals, and that order
         // changes the result.
         if (__isset.MaterialStdNo)
-          hashcode = (hashcode * 397) + MaterialStdNo.GetHashCode();
+          hashcode = (hashcode * 397) + (MaterialStdNo?.GetHashCode() ?? 0);
         if (__isset.Denomination)
-          hashcode = (hashcode * 397) + Denomination.GetHashCode();
+          hashcode = (hashcode * 397) + (Denomination?.GetHashCode() ?? 0);
         if (__isset.MaterialNote)
-          hashcode = (hashcode * 397) + MaterialNote.GetHashCode();
+          hashcode = (hashcode * 397) + (MaterialNote?.GetHashCode() ?? 0);
         if (__isset.SmsStd)
-          hashcode = (hashcode * 397) + SmsStd.GetHashCode();
+          hashcode = (hashcode * 397) + (SmsStd?.GetHashCode() ?? 0);
         if (__isset.DinStd)
-          hashcode = (hashcode * 397) + DinStd.GetHashCode();
+          hashcode = (hashcode * 397) + (DinStd?.GetHashCode() ?? 0);
         if (__isset.IsoStd)
-          hashcode = (hashcode * 397) + IsoStd.GetHashCode();
+          hashcode = (hashcode * 397) + (IsoStd?.GetHashCode() ?? 0);
         if (__isset.AnsiStd)
-          hashcode = (hashcode * 397) + AnsiStd.GetHashCode();
+          hashcode = (hashcode * 397) + (AnsiStd?.GetHashCode() ?? 0);
         if (__isset.BsStd)
-          hashcode = (hashcode * 397) + BsStd.GetHashCode();
+          hashcode = (hashcode * 397) + (BsStd?.GetHashCode() ?? 0);
         if (__isset.JisStd)
-          hashcode = (hashcode * 397) + JisStd.GetHashCode();
+          hashcode = (hashcode * 397) + (JisStd?.GetHashCode() ?? 0);
         if (__isset.NfStd)
-          hashcode = (hashcode * 397) + NfStd.GetHashCode();
+          hashcode = (hashcode * 397) + (NfStd?.GetHashCode() ?? 0);
         if (__isset.EnStd)
-          hashcode = (hashcode * 397) + EnStd.GetHashCode();
+          hashcode = (hashcode * 397) + (EnStd?.GetHashCode() ?? 0);
         if (__isset.Created)
-          hashcode = (hashcode * 397) + Created.GetHashCode();
+          hashcode = (hashcode * 397) + (Created?.GetHashCode() ?? 0);
         if (__isset.LastUpdate)
-          hashcode = (hashcode * 397) + LastUpdate.GetHashCode();
+          hashcode = (hashcode * 397) + (LastUpdate?.GetHashCode() ?? 0);
         if (__isset.ValidFrom)
-          hashcode = (hashcode * 397) + ValidFrom.GetHashCode();
+          hashcode = (hashcode * 397) + (ValidFrom?.GetHashCode() ?? 0);
         if (__isset.ValidThru)
-          hashcode = (hashcode * 397) + ValidThru.GetHashCode();
+          hashcode = (hashcode * 397) + (ValidThru?.GetHashCode() ?? 0);
         if (__isset.QuillID)
-          hashcode = (hashcode * 397) + QuillID.GetHashCode();
+          hashcode = (hashcode * 397) + (QuillID?.GetHashCode() ?? 0);
       }
       return hashcode;
     }
