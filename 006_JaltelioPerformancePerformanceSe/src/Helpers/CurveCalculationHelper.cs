@@ -30,12 +30,12 @@ namespace Jaltelio.Performance.PerformanceService.Helpers
                 // inside the range between the min and max curves.
                 var topSpeed = Math.Floor(results.MaxCurve.Speed.Min() / 10.0) * 10.0; // Round down
                 var botSpeed = Math.Ceiling(results.MinCurve.Speed.Max() / 10.0) * 10.0; // Round up
-                var intervalSpeed = (topSpeed - botSpeed) / 5.0;
+                var intervalSpeed = (topSpeed - botSpeed) / 6.0;
                 for (var i = 1; i <= 5; i++)
                 {
                     // Five steps, each shifted up a quarter interval. Example: bot 1000, top 3000,
-                    // interval 400; i=1 gives 1000+400+100=1500. With i=5 the speed can end up
-                    // above topSpeed.
+                    // interval about 333; i=1 gives 1000+333+83, rounded up to 1420. With i=5 the
+                    // speed stays at or below topSpeed.
                     var speed = Math.Ceiling((botSpeed + (i * intervalSpeed) + (intervalSpeed / 4.0)) / 10d) * 10d; // round up
                     application.RegulationType = RegulationType.ConstantSpeed;
                     application.MaxSpeed = speed;
