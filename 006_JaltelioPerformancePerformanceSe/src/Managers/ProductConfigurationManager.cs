@@ -98,22 +98,29 @@ namespace Jaltelio.Performance.PerformanceService.Managers
         }
 
         /// <summary>
-        /// async void: exceptions here are not observed by GetUpdatedConfigurations and are not
+        /// async void: exceptions here are not observed by GetUpdatedConfigurations, so they are
         /// written to the log.
         /// </summary>
         private async void UpdateProductConfigurationData(ProductConfiguration productConfiguration)
         {
-            var productConfigTask = await this.productConfigurationService.GetProductionConfigurationData(productConfiguration.ProductConfigurationId);
-
-            if (!string.IsNullOrEmpty(productConfigTask))
+            try
             {
-                this.databaseService.SaveProductConfiguration(productConfiguration.ProductConfigurationId, productConfigTask, productConfiguration.Status, productConfiguration.Installations);
-                // Marks the configuration this one replaces with status 4 and points it at the new
-                // id, so lookups of the old id reach the new one.
-                if (productConfiguration.Replacing.HasValue)
+                var productConfigTask = await this.productConfigurationService.GetProductionConfigurationData(productConfiguration.ProductConfigurationId);
+
+                if (!string.IsNullOrEmpty(productConfigTask))
                 {
-                    this.databaseService.UpdateProductConfiguration(productConfiguration.Replacing.Value, productConfiguration.ProductConfigurationId, 4);
+                    this.databaseService.SaveProductConfiguration(productConfiguration.ProductConfigurationId, productConfigTask, productConfiguration.Status, productConfiguration.Installations);
+                    // Marks the configuration this one replaces with status 4 and points it at the new
+                    // id, so lookups of the old id reach the new one.
+                    if (productConfiguration.Replacing.HasValue)
+                    {
+                        this.databaseService.UpdateProductConfiguration(productConfiguration.Replacing.Value, productConfiguration.ProductConfigurationId, 4);
+                    }
                 }
+            }
+            catch (Exception e)
+            {
+                this.databaseService.AddLog("Error", $"{e.Message}:{e.StackTrace}");
             }
         }
 
