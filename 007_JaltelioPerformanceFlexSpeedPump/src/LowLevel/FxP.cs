@@ -148,10 +148,9 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
 
         private static IEnumerable<double> GetDriveEfficiencyWo(double[] nominalSpeeds, double[] powers, double nominalTorque, double motorSize, IEnumerable<double> motorEfficiencyConstants)
         {
-            // The lambda passes its arguments in the order (nominalTorque, a, motorSize, b). Each
-            // pair is therefore evaluated with the speed and power placed in parameter slots
-            // different from their names.
-            return nominalSpeeds.Zip(powers, (a, b) => GetDriveEfficiencyWo(nominalTorque, a, motorSize, b, motorEfficiencyConstants));
+            // The lambda passes its arguments in the order (a, b, nominalTorque, motorSize), which
+            // matches the parameter slots of the scalar overload.
+            return nominalSpeeds.Zip(powers, (a, b) => GetDriveEfficiencyWo(a, b, nominalTorque, motorSize, motorEfficiencyConstants));
         }
 
         /// <summary>
@@ -217,9 +216,8 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
         private static IEnumerable<double> GetDriveEfficiencyW(double[] nominalSpeeds, double[] powers, double nominalTorque, double motorSize, IEnumerable<double> motorEfficiencyConstants)
         {
             // As in the other array overload, the arguments are passed in the order
-            // (nominalTorque, a, motorSize, b), so the values do not line up with the parameter
-            // names.
-            return nominalSpeeds.Zip(powers, (a, b) => GetDriveEfficiencyW(nominalTorque, a, motorSize, b, motorEfficiencyConstants));
+            // (a, b, nominalTorque, motorSize), matching the scalar parameter slots.
+            return nominalSpeeds.Zip(powers, (a, b) => GetDriveEfficiencyW(a, b, nominalTorque, motorSize, motorEfficiencyConstants));
         }
 
         /// <summary>
@@ -1074,12 +1072,13 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
             double startHead = 0.0;
             double endFlow = 0.0;
             double endHead = 0.0;
-            // Fixed 100-slot buffers, so curves with more than 100 points overrun them.
-            double[] crossFlows = new double[100];
-            double[] crossHeads = new double[100];
-            double[] crossNpsh = new double[100];
-            double[,] crossPowers = new double[4, 100];
-            double[] crossPowerFactors = new double[100];
+            // Buffers hold at least 100 slots, and more when the curve has more points.
+            int bufferLength = Math.Max(100, data.Hydraulic.CurveData.Q.Length);
+            double[] crossFlows = new double[bufferLength];
+            double[] crossHeads = new double[bufferLength];
+            double[] crossNpsh = new double[bufferLength];
+            double[,] crossPowers = new double[4, bufferLength];
+            double[] crossPowerFactors = new double[bufferLength];
             index = 4;
             if (data.Hydraulic.CurveData.Q.Length > index)
             {
@@ -1101,10 +1100,11 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
                 startHead = data2.DutyPoint.StaticHead;
             }
 
-            // These counts are the number of near-zero flows, not the number of filled points.
-            // They are then used as the interpolation lengths.
-            int minCount = data3.MinCurve.Flow.Select((a, i) => new { i, a }).Count(a => a.a <= 0.0001);
-            int maxCount = data3.MaxCurve.Flow.Select((a, i) => new { i, a }).Count(a => a.a <= 0.0001);
+            // These counts are the number of leading points with rising flow, which ends before
+            // the backward point and the zeros after it. They are then used as the interpolation
+            // lengths.
+            int minCount = data3.MinCurve.Flow.Length == 0 ? 0 : 1 + data3.MinCurve.Flow.Skip(1).Zip(data3.MinCurve.Flow, (next, prev) => next > prev).TakeWhile(up => up).Count();
+            int maxCount = data3.MaxCurve.Flow.Length == 0 ? 0 : 1 + data3.MaxCurve.Flow.Skip(1).Zip(data3.MaxCurve.Flow, (next, prev) => next > prev).TakeWhile(up => up).Count();
             double[] minFlows = data3.MinCurve.Flow;
             double[] minHeads = data3.MinCurve.Head;
             double[] maxFlows = data3.MaxCurve.Flow;
@@ -1641,10 +1641,10 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
             double[] flows = data.Hydraulic.CurveData.Q;
             double[] heads = data.Hydraulic.CurveData.H;
             double[] consumedPowers = data.Hydraulic.CurveData.P;
-            // With no NPSH data, a zero array is used so the rescaling below still has a value at
-            // each point.
-            double[] npshHeads = data.Hydraulic.CurveData.NpshH.Length != 0
-                ? data.Hydraulic.CurveData.NpshH
+            // NpshPump holds the NPSH at each head point; with no NPSH data, a zero array is used so
+            // the rescaling below still has a value at each point.
+            double[] npshHeads = data.NpshPump.Length >= flows.Length
+                ? data.NpshPump
                 : new double[flows.Length];
             status = 0;
             if (minFlow > 0.0)
@@ -1877,55 +1877,56 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
                     data3.DutyPoint.CrossCurveFlow.PowerAtPosition[(PowerPosition)position][index] = powers[position];
                 }
 
-                maxAllowedSpeed = data.MaxSpeed;
+                maxAllowedSpeed = data.MaxSpeed > 0.0 ? data.MaxSpeed : double.MaxValue;
+                speedLimit = maxAllowedSpeed;
                 if (data3.DutyPoint.CrossCurveFlow.Head[index] > data.MaxHead && data.MaxHead > 0.0)
                 {
-                    // speedLimit carries over from earlier checks and earlier points, so a limit
-                    // computed once keeps lowering maxAllowedSpeed at later points.
-                    speedLimit = GetSpeedHead(data, data2, flows[index], heads[index], consumedPowers[index], data.NpshPump[index], data.MaxHead);
+                    // speedLimit is reset for each point and carries over only between the checks
+                    // of that point.
+                    speedLimit = GetSpeedHead(data, data2, flows[index], heads[index], consumedPowers[index], (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0, data.MaxHead);
                 }
 
-                if (speedLimit < maxAllowedSpeed)
+                if (speedLimit > 0.0 && speedLimit < maxAllowedSpeed)
                 {
                     maxAllowedSpeed = speedLimit;
                 }
 
                 if (data3.DutyPoint.CrossCurveFlow.NpshHead[index] > data2.DutyPoint.NpshAvailable && data2.DutyPoint.NpshAvailable > 0.0)
                 {
-                    speedLimit = GetSpeedNpsh(data, data2, flows[index], heads[index], consumedPowers[index], data.NpshPump[index], data2.DutyPoint.NpshAvailable);
+                    speedLimit = GetSpeedNpsh(data, data2, flows[index], heads[index], consumedPowers[index], (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0, data2.DutyPoint.NpshAvailable);
                 }
 
-                if (speedLimit < maxAllowedSpeed)
+                if (speedLimit > 0.0 && speedLimit < maxAllowedSpeed)
                 {
                     maxAllowedSpeed = speedLimit;
                 }
 
                 if (data3.DutyPoint.CrossCurveFlow.PowerAtPosition[PowerPosition.Vfd][index] * 30.0 / Math.PI / dutySpeed / data.Transfer.Ratio > data.MaxTorque[PowerPosition.Vfd] && data.MaxTorque[PowerPosition.Vfd] > 0.0)
                 {
-                    speedLimit = GetSpeedTorque(data, data2, flows[index], heads[index], consumedPowers[index], data.NpshPump[index], data.MaxTorque[PowerPosition.Vfd], PowerPosition.Vfd);
+                    speedLimit = GetSpeedTorque(data, data2, flows[index], heads[index], consumedPowers[index], (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0, data.MaxTorque[PowerPosition.Vfd], PowerPosition.Vfd);
                 }
 
-                if (speedLimit < maxAllowedSpeed)
+                if (speedLimit > 0.0 && speedLimit < maxAllowedSpeed)
                 {
                     maxAllowedSpeed = speedLimit;
                 }
 
                 if (data3.DutyPoint.CrossCurveFlow.PowerAtPosition[PowerPosition.Motor][index] * 30.0 / Math.PI / dutySpeed / data.Transfer.Ratio > data.MaxTorque[PowerPosition.Motor] && data.MaxTorque[PowerPosition.Motor] > 0.0)
                 {
-                    speedLimit = GetSpeedTorque(data, data2, flows[index], heads[index], consumedPowers[index], data.NpshPump[index], data.MaxTorque[PowerPosition.Motor], PowerPosition.Motor);
+                    speedLimit = GetSpeedTorque(data, data2, flows[index], heads[index], consumedPowers[index], (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0, data.MaxTorque[PowerPosition.Motor], PowerPosition.Motor);
                 }
 
-                if (speedLimit < maxAllowedSpeed)
+                if (speedLimit > 0.0 && speedLimit < maxAllowedSpeed)
                 {
                     maxAllowedSpeed = speedLimit;
                 }
 
                 if (data3.DutyPoint.CrossCurveFlow.PowerAtPosition[PowerPosition.Hydraulic][index] * 30.0 / Math.PI / dutySpeed > data.MaxTorque[PowerPosition.Hydraulic] && data.MaxTorque[PowerPosition.Hydraulic] > 0.0)
                 {
-                    speedLimit = GetSpeedTorque(data, data2, flows[index], heads[index], consumedPowers[index], data.NpshPump[index], data.MaxTorque[PowerPosition.Hydraulic], PowerPosition.Hydraulic);
+                    speedLimit = GetSpeedTorque(data, data2, flows[index], heads[index], consumedPowers[index], (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0, data.MaxTorque[PowerPosition.Hydraulic], PowerPosition.Hydraulic);
                 }
 
-                if (speedLimit < maxAllowedSpeed)
+                if (speedLimit > 0.0 && speedLimit < maxAllowedSpeed)
                 {
                     maxAllowedSpeed = speedLimit;
                 }
@@ -1934,10 +1935,10 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
                 {
                     if (data3.DutyPoint.CrossCurveFlow.PowerAtPosition[(PowerPosition)position][index] > data.MaxPower[(PowerPosition)position] && data.MaxPower[(PowerPosition)position] > 0.0)
                     {
-                        speedLimit = GetSpeedPower(data, data2, flows[index], heads[index], consumedPowers[index], data.NpshPump[index], data.MaxPower[(PowerPosition)position], (PowerPosition)position);
+                        speedLimit = GetSpeedPower(data, data2, flows[index], heads[index], consumedPowers[index], (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0, data.MaxPower[(PowerPosition)position], (PowerPosition)position);
                     }
 
-                    if (speedLimit < maxAllowedSpeed)
+                    if (speedLimit > 0.0 && speedLimit < maxAllowedSpeed)
                     {
                         maxAllowedSpeed = speedLimit;
                     }
@@ -1945,16 +1946,16 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
 
                 if (data3.DutyPoint.CrossCurveFlow.PowerAtPosition[PowerPosition.Input][index] / data2.Voltage / data3.DutyPoint.CrossCurveFlow.PowerFactor[index] / Math.Sqrt(3.0) > data2.MaxCurrent && data2.MaxCurrent * data2.Voltage > 0.0)
                 {
-                    speedLimit = GetSpeedCurrent(data, data2, flows[index], heads[index], consumedPowers[index], data.NpshPump[index], data2.MaxCurrent);
+                    speedLimit = GetSpeedCurrent(data, data2, flows[index], heads[index], consumedPowers[index], (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0, data2.MaxCurrent);
                 }
 
-                if (speedLimit < maxAllowedSpeed)
+                if (speedLimit > 0.0 && speedLimit < maxAllowedSpeed)
                 {
                     maxAllowedSpeed = speedLimit;
                 }
 
-                // A point below the allowed speed is raised to that speed and recomputed.
-                if (data3.DutyPoint.CrossCurveFlow.Speed[index] < maxAllowedSpeed)
+                // A point above the allowed speed is lowered to that speed and recomputed.
+                if (data3.DutyPoint.CrossCurveFlow.Speed[index] > maxAllowedSpeed)
                 {
                     data3.DutyPoint.CrossCurveFlow.Speed[index] = maxAllowedSpeed;
                     for (position = 0; position < 4; position++)
@@ -1967,7 +1968,7 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
                         flows[index],
                         heads[index],
                         consumedPowers[index],
-                        data.NpshPump[index],
+                        (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0,
                         data3.DutyPoint.CrossCurveFlow.Speed[index],
                         ref data3.DutyPoint.CrossCurveFlow.Flow[index],
                         ref data3.DutyPoint.CrossCurveFlow.Head[index],
@@ -1994,7 +1995,7 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
                         flows[index],
                         heads[index],
                         consumedPowers[index],
-                        data.NpshPump[index],
+                        (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0,
                         data3.DutyPoint.CrossCurveFlow.Speed[index],
                         ref data3.DutyPoint.CrossCurveFlow.Flow[index],
                         ref data3.DutyPoint.CrossCurveFlow.Head[index],
@@ -3330,20 +3331,20 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
 
             if (data.Hydraulic.CurveData.NpshQ.Length > 2)
             {
-                flows = new double[data.Hydraulic.CurveData.Q.Length];
-                values = new double[data.Hydraulic.CurveData.Q.Length];
-                data.NpshPump = new double[data.Hydraulic.CurveData.NpshQ.Length];
-                for (index = 0; index < data.Hydraulic.CurveData.Q.Length; index++)
+                flows = new double[data.Hydraulic.CurveData.NpshQ.Length];
+                values = new double[data.Hydraulic.CurveData.NpshQ.Length];
+                data.NpshPump = new double[data.Hydraulic.CurveData.Q.Length];
+                for (index = 0; index < data.Hydraulic.CurveData.NpshQ.Length; index++)
                 {
-                    // These arrays have the Q curve's length but are filled from NpshQ by index,
-                    // so NpshQ must have at least as many points as Q.
+                    // These arrays have the NPSH curve's length and are filled from NpshQ by
+                    // index.
                     flows[index] = data.Hydraulic.CurveData.NpshQ[index] * (data.Hydraulic.CurveData.NominalSpeed / data.Hydraulic.CurveData.NpshNominalSpeed);
                     values[index] = data.Hydraulic.CurveData.NpshH[index] * Math.Pow(data.Hydraulic.CurveData.NominalSpeed / data.Hydraulic.CurveData.NpshNominalSpeed, data.Hydraulic.CurveData.NsphScalingExponent);
                 }
 
                 // flowValue still holds the best efficiency flow, so NPSH is read at that flow,
                 // and the flow returned by the lookup replaces the stored value.
-                if (SmoInt.SIntersect(ref flows, ref values, 0, data.Hydraulic.CurveData.Q.Length, 0.0, 0.0, 0.0, -2000, ref flowValue, ref curveValue) > 0)
+                if (SmoInt.SIntersect(ref flows, ref values, 0, data.Hydraulic.CurveData.NpshQ.Length, 0.0, 0.0, 0.0, -2000, ref flowValue, ref curveValue) > 0)
                 {
                     data.BestEfficiencyForNpsh = curveValue;
                     data.BestEfficiencyPointForFlow = flowValue;
