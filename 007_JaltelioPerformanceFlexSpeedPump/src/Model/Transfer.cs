@@ -27,7 +27,7 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.Model
         /// <summary>
         /// Constantsof the transfer
         /// </summary>
-        private double[] _constants = new double[] { 1.0, 0.0, 0.0, 0.0, double.NaN }; 
+        private double[] _constants = new double[] { 1.0, 0.0, 0.0, 0.0, 0.0 }; 
 
         /// <summary>
         /// Constants
