@@ -708,10 +708,10 @@ namespace Jaltelio.Performance.Mathematics.SmoInt
             {
                 returnValue = -2.0; return returnValue;
             } // ip < 1
-            if (n - n0 < ip + 2)
+            if (n < ip + 2)
             {
                 returnValue = -3.0; return returnValue;
-            } // n - n0 < ip + 2
+            } // n < ip + 2
             // Only the upper triangle of the normal matrix is filled; the Cholesky step below
             // reads h[i, m] with m >= i and writes the factor into the lower triangle.
             for (m = 1; m <= n2; m++)
@@ -913,7 +913,7 @@ namespace Jaltelio.Performance.Mathematics.SmoInt
                     }
                     else
                     {
-                        h = roots / bc0;
+                        h = 0 - roots / bc0;
                         if (h >= x[ix0] & h <= x[ix1])
                         {
                             c = (x[ix1] - h) / dX;
@@ -1086,9 +1086,9 @@ namespace Jaltelio.Performance.Mathematics.SmoInt
                     j0 = MergeIx(ref y, n0, ref k, ref ix);
                     if (bClosed)
                     {
-                        x[n1 - j0] = x[n1];
-                        y[n1 - j0] = y[n1];
-                        sDist[n1 - j0] = sDist[n1];
+                        x[n0 + n1 - 1 - j0] = x[n0 + n1 - 1];
+                        y[n0 + n1 - 1 - j0] = y[n0 + n1 - 1];
+                        sDist[n0 + n1 - 1 - j0] = sDist[n0 + n1 - 1];
                     } // bClosed
                     n1 = n1 - j0;
                 } // j0 > 0
