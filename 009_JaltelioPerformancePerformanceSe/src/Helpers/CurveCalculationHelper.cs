@@ -24,15 +24,15 @@ namespace Jaltelio.Performance.PerformanceService.Helpers
             if (application.RegulationType == RegulationType.Speed)
             {
                 // Speeds are snapped inward to multiples of 10, e.g. max 2987 gives 2980 and min
-                // 1503 gives 1510, so step = (2980 - 1510) / 5 = 294.
+                // 1503 gives 1510, so step = (2980 - 1510) / 6 = 245.
                 var maxSpeedMax = Math.Floor(results.MaxCurve.Speed.Min() / 10) * 10;
                 var minSpeedMin = Math.Ceiling(results.MinCurve.Speed.Max() / 10) * 10;
-                var step = (maxSpeedMax - minSpeedMin) / 5;
+                var step = (maxSpeedMax - minSpeedMin) / 6;
 
                 for (var i = 1; i <= 5; i++)
                 {
                     // Each limit is pushed a quarter step up and rounded up to 10; with the
-                    // numbers above, i = 1 gives ceil(1877.5 / 10) * 10 = 1880.
+                    // numbers above, i = 1 gives ceil(1816.25 / 10) * 10 = 1820.
                     var newMin = Math.Ceiling((minSpeedMin + (i * step) + step / 4) / 10) * 10;
 
                     application.RegulationType = RegulationType.Speed;
