@@ -106,16 +106,23 @@ namespace Jaltelio.Performance.PerformanceService.Managers
         /// </summary>
         private async void UpdateProductConfigurationData(ProductConfiguration productConfiguration)
         {
-            var result = await productConfigurationService.GetProductionConfigurationData(productConfiguration.ProductConfigurationId);
-            if (!string.IsNullOrEmpty(result))
+            try
             {
-                this.databaseService.SaveProductConfiguration(productConfiguration.ProductConfigurationId, result, productConfiguration.Status, productConfiguration.Installations);
-                // Marks the replaced configuration with status 4 and points it at this one, which
-                // lets GetProductConfigurationJsonRecursive follow it.
-                if (productConfiguration.Replacing.HasValue)
+                var result = await productConfigurationService.GetProductionConfigurationData(productConfiguration.ProductConfigurationId);
+                if (!string.IsNullOrEmpty(result))
                 {
-                    this.databaseService.UpdateProductConfiguration(productConfiguration.Replacing.Value, productConfiguration.ProductConfigurationId, 4);
+                    this.databaseService.SaveProductConfiguration(productConfiguration.ProductConfigurationId, result, productConfiguration.Status, productConfiguration.Installations);
+                    // Marks the replaced configuration with status 4 and points it at this one, which
+                    // lets GetProductConfigurationJsonRecursive follow it.
+                    if (productConfiguration.Replacing.HasValue)
+                    {
+                        this.databaseService.UpdateProductConfiguration(productConfiguration.Replacing.Value, productConfiguration.ProductConfigurationId, 4);
+                    }
                 }
+            }
+            catch (Exception e)
+            {
+                this.databaseService.AddLog("Error", e.Message + ":" + e.StackTrace);
             }
         }
 
