@@ -136,7 +136,7 @@ namespace AdminAPI {
         // unchecked lets the multiply wrap instead of throwing. With the name set the result is
         // 157 * 397 = 62329 plus the name's hash.
         int hashcode = 157;
-          if(__isset.LogFileName) {
+          if((LogFileName != null) && __isset.LogFileName) {
             hashcode = (hashcode * 397) + LogFileName.GetHashCode();
           }
         return hashcode;

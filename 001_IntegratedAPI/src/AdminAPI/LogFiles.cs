@@ -238,16 +238,16 @@ namespace AdminAPI {
         // Each set field folds in as hashcode * 397 + its hash, starting from 157. unchecked lets
         // this wrap on overflow.
         int hashcode = 157;
-          if(__isset.SessionID) {
+          if((SessionID != null) && __isset.SessionID) {
             hashcode = (hashcode * 397) + SessionID.GetHashCode();
           }
-          if(__isset.LogFileName) {
+          if((LogFileName != null) && __isset.LogFileName) {
             hashcode = (hashcode * 397) + LogFileName.GetHashCode();
           }
-          if(__isset.ZipCompressedData) {
+          if((ZipCompressedData != null) && __isset.ZipCompressedData) {
             hashcode = (hashcode * 397) + ZipCompressedData.GetHashCode();
           }
-          if(__isset.NextLogFileName) {
+          if((NextLogFileName != null) && __isset.NextLogFileName) {
             hashcode = (hashcode * 397) + NextLogFileName.GetHashCode();
           }
         return hashcode;

@@ -35,13 +35,13 @@ namespace IntegratedAPI
         int hashcode = 157;
         if (__isset.Deltas)
           hashcode = (hashcode * 397) + TCollections.GetHashCode(Deltas);
-        if (__isset.LastRowKey)
+        if ((LastRowKey != null) && __isset.LastRowKey)
           hashcode = (hashcode * 397) + LastRowKey.GetHashCode();
         if (__isset.EndOfRange)
           hashcode = (hashcode * 397) + EndOfRange.GetHashCode();
         if (__isset.PercentCompleted)
           hashcode = (hashcode * 397) + PercentCompleted.GetHashCode();
-        if (__isset.SessionID)
+        if ((SessionID != null) && __isset.SessionID)
           hashcode = (hashcode * 397) + SessionID.GetHashCode();
         return hashcode;
       }

@@ -269,7 +269,7 @@ namespace Ralvotix.ZPages
         if(__isset.MaxSeconds) {
           hashcode = (hashcode * 397) + MaxSeconds.GetHashCode();
         }
-        if(__isset.MaxSecondsLog) {
+        if((MaxSecondsLog != null) && __isset.MaxSecondsLog) {
           hashcode = (hashcode * 397) + MaxSecondsLog.GetHashCode();
         }
       }
@@ -444,7 +444,7 @@ namespace Ralvotix.ZPages
     public override int GetHashCode() {
       int hashcode = 157;
       unchecked {
-        if(__isset.Msg) {
+        if((Msg != null) && __isset.Msg) {
           hashcode = (hashcode * 397) + Msg.GetHashCode();
         }
         if(__isset.Error) {

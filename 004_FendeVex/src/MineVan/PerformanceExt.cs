@@ -463,9 +463,9 @@ namespace MineVan
                 public override int GetHashCode() {
                     int hashcode = 157;
                     unchecked {
-                        if(__isset.configName)
+                        if((ConfigName != null) && __isset.configName)
                             hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-                        if(__isset.meta)
+                        if((Meta != null) && __isset.meta)
                             hashcode = (hashcode * 397) + Meta.GetHashCode();
                     }
                     return hashcode;
@@ -655,9 +655,9 @@ namespace MineVan
                 public override int GetHashCode() {
                     int hashcode = 157;
                     unchecked {
-                        if(__isset.success)
+                        if((Success != null) && __isset.success)
                             hashcode = (hashcode * 397) + Success.GetHashCode();
-                        if(__isset.ex)
+                        if((Ex != null) && __isset.ex)
                             hashcode = (hashcode * 397) + Ex.GetHashCode();
                     }
                     return hashcode;
@@ -873,11 +873,11 @@ namespace MineVan
                 public override int GetHashCode() {
                     int hashcode = 157;
                     unchecked {
-                        if(__isset.configName)
+                        if((ConfigName != null) && __isset.configName)
                             hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-                        if(__isset.meta)
+                        if((Meta != null) && __isset.meta)
                             hashcode = (hashcode * 397) + Meta.GetHashCode();
-                        if(__isset.request)
+                        if((Request != null) && __isset.request)
                             hashcode = (hashcode * 397) + Request.GetHashCode();
                     }
                     return hashcode;
@@ -1070,9 +1070,9 @@ namespace MineVan
                 public override int GetHashCode() {
                     int hashcode = 157;
                     unchecked {
-                        if(__isset.success)
+                        if((Success != null) && __isset.success)
                             hashcode = (hashcode * 397) + Success.GetHashCode();
-                        if(__isset.ex)
+                        if((Ex != null) && __isset.ex)
                             hashcode = (hashcode * 397) + Ex.GetHashCode();
                     }
                     return hashcode;

@@ -731,17 +731,17 @@ namespace MineVan.DPGuarantee
         if (__isset.pmDiamPropeller) hashcode = (hashcode * 397) + PmDiamPropeller.GetHashCode();
         if (__isset.pmDiamThroughlet) hashcode = (hashcode * 397) + PmDiamThroughlet.GetHashCode();
         if (__isset.pmFreq) hashcode = (hashcode * 397) + PmFreq.GetHashCode();
-        if (__isset.pmHydraulicTypeAndInstallationType) hashcode = (hashcode * 397) + PmHydraulicTypeAndInstallationType.GetHashCode();
-        if (__isset.pmImpellerModule) hashcode = (hashcode * 397) + PmImpellerModule.GetHashCode();
-        if (__isset.pmManufacturedBy) hashcode = (hashcode * 397) + PmManufacturedBy.GetHashCode();
+        if ((PmHydraulicTypeAndInstallationType != null) && __isset.pmHydraulicTypeAndInstallationType) hashcode = (hashcode * 397) + PmHydraulicTypeAndInstallationType.GetHashCode();
+        if ((PmImpellerModule != null) && __isset.pmImpellerModule) hashcode = (hashcode * 397) + PmImpellerModule.GetHashCode();
+        if ((PmManufacturedBy != null) && __isset.pmManufacturedBy) hashcode = (hashcode * 397) + PmManufacturedBy.GetHashCode();
         if (__isset.pmMaxAngleOrWheelDiam) hashcode = (hashcode * 397) + PmMaxAngleOrWheelDiam.GetHashCode();
         if (__isset.pmMinAngleOrWheelDiam) hashcode = (hashcode * 397) + PmMinAngleOrWheelDiam.GetHashCode();
         if (__isset.pmNumPhases) hashcode = (hashcode * 397) + PmNumPhases.GetHashCode();
         if (__isset.pmNumPoles) hashcode = (hashcode * 397) + PmNumPoles.GetHashCode();
         if (__isset.pmNumPropellerBlades) hashcode = (hashcode * 397) + PmNumPropellerBlades.GetHashCode();
-        if (__isset.pmPressureChar) hashcode = (hashcode * 397) + PmPressureChar.GetHashCode();
-        if (__isset.pmSalesCode) hashcode = (hashcode * 397) + PmSalesCode.GetHashCode();
-        if (__isset.pmVersionCode) hashcode = (hashcode * 397) + PmVersionCode.GetHashCode();
+        if ((PmPressureChar != null) && __isset.pmPressureChar) hashcode = (hashcode * 397) + PmPressureChar.GetHashCode();
+        if ((PmSalesCode != null) && __isset.pmSalesCode) hashcode = (hashcode * 397) + PmSalesCode.GetHashCode();
+        if ((PmVersionCode != null) && __isset.pmVersionCode) hashcode = (hashcode * 397) + PmVersionCode.GetHashCode();
         if (__isset.pmWheelDiamParam) hashcode = (hashcode * 397) + PmWheelDiamParam.GetHashCode();
       }
       return hashcode;

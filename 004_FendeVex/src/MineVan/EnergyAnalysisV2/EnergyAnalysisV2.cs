@@ -759,11 +759,11 @@ namespace MineVan.EnergyAnalysisV2
 				// 397 + 10 = 62339.
 				int hashcode = 157;
 				unchecked {
-					if (__isset.configName)
+					if ((ConfigName != null) && __isset.configName)
 						hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-					if (__isset.meta)
+					if ((Meta != null) && __isset.meta)
 						hashcode = (hashcode * 397) + Meta.GetHashCode();
-					if (__isset.request)
+					if ((Request != null) && __isset.request)
 						hashcode = (hashcode * 397) + Request.GetHashCode();
 				}
 				return hashcode;
@@ -956,9 +956,9 @@ namespace MineVan.EnergyAnalysisV2
 			public override int GetHashCode() {
 				int hashcode = 157;
 				unchecked {
-					if (__isset.success)
+					if ((Success != null) && __isset.success)
 						hashcode = (hashcode * 397) + Success.GetHashCode();
-					if (__isset.ex)
+					if ((Ex != null) && __isset.ex)
 						hashcode = (hashcode * 397) + Ex.GetHashCode();
 				}
 				return hashcode;
@@ -1160,11 +1160,11 @@ namespace MineVan.EnergyAnalysisV2
 				// configName, meta, request.
 				int hashcode = 157;
 				unchecked {
-					if (__isset.configName)
+					if ((ConfigName != null) && __isset.configName)
 						hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-					if (__isset.meta)
+					if ((Meta != null) && __isset.meta)
 						hashcode = (hashcode * 397) + Meta.GetHashCode();
-					if (__isset.request)
+					if ((Request != null) && __isset.request)
 						hashcode = (hashcode * 397) + Request.GetHashCode();
 				}
 				return hashcode;
@@ -1343,9 +1343,9 @@ namespace MineVan.EnergyAnalysisV2
 			public override int GetHashCode() {
 				int hashcode = 157;
 				unchecked {
-					if (__isset.success)
+					if ((Success != null) && __isset.success)
 						hashcode = (hashcode * 397) + Success.GetHashCode();
-					if (__isset.ex)
+					if ((Ex != null) && __isset.ex)
 						hashcode = (hashcode * 397) + Ex.GetHashCode();
 				}
 				return hashcode;
@@ -1544,11 +1544,11 @@ namespace MineVan.EnergyAnalysisV2
 			public override int GetHashCode() {
 				int hashcode = 157;
 				unchecked {
-					if (__isset.configName)
+					if ((ConfigName != null) && __isset.configName)
 						hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-					if (__isset.meta)
+					if ((Meta != null) && __isset.meta)
 						hashcode = (hashcode * 397) + Meta.GetHashCode();
-					if (__isset.request)
+					if ((Request != null) && __isset.request)
 						hashcode = (hashcode * 397) + Request.GetHashCode();
 				}
 				return hashcode;
@@ -1728,9 +1728,9 @@ namespace MineVan.EnergyAnalysisV2
 			public override int GetHashCode() {
 				int hashcode = 157;
 				unchecked {
-					if (__isset.success)
+					if ((Success != null) && __isset.success)
 						hashcode = (hashcode * 397) + Success.GetHashCode();
-					if (__isset.ex)
+					if ((Ex != null) && __isset.ex)
 						hashcode = (hashcode * 397) + Ex.GetHashCode();
 				}
 				return hashcode;
@@ -1926,11 +1926,11 @@ namespace MineVan.EnergyAnalysisV2
 			public override int GetHashCode() {
 				int hashcode = 157;
 				unchecked {
-					if (__isset.configName)
+					if ((ConfigName != null) && __isset.configName)
 						hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-					if (__isset.meta)
+					if ((Meta != null) && __isset.meta)
 						hashcode = (hashcode * 397) + Meta.GetHashCode();
-					if (__isset.request)
+					if ((Request != null) && __isset.request)
 						hashcode = (hashcode * 397) + Request.GetHashCode();
 				}
 				return hashcode;
@@ -2109,9 +2109,9 @@ namespace MineVan.EnergyAnalysisV2
 			public override int GetHashCode() {
 				int hashcode = 157;
 				unchecked {
-					if (__isset.success)
+					if ((Success != null) && __isset.success)
 						hashcode = (hashcode * 397) + Success.GetHashCode();
-					if (__isset.ex)
+					if ((Ex != null) && __isset.ex)
 						hashcode = (hashcode * 397) + Ex.GetHashCode();
 				}
 				return hashcode;
@@ -2279,9 +2279,9 @@ namespace MineVan.EnergyAnalysisV2
 				// wrap-around.
 				int hashcode = 157;
 				unchecked {
-					if (__isset.configName)
+					if ((ConfigName != null) && __isset.configName)
 						hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-					if (__isset.meta)
+					if ((Meta != null) && __isset.meta)
 						hashcode = (hashcode * 397) + Meta.GetHashCode();
 				}
 				return hashcode;
@@ -2454,9 +2454,9 @@ namespace MineVan.EnergyAnalysisV2
 			public override int GetHashCode() {
 				int hashcode = 157;
 				unchecked {
-					if (__isset.success)
+					if ((Success != null) && __isset.success)
 						hashcode = (hashcode * 397) + Success.GetHashCode();
-					if (__isset.ex)
+					if ((Ex != null) && __isset.ex)
 						hashcode = (hashcode * 397) + Ex.GetHashCode();
 				}
 				return hashcode;

@@ -553,7 +553,7 @@ namespace MineVan.EnergyAnalysisV2
         if(__isset.DurationPercentage) {
           hashcode = (hashcode * 397) + TCollections.GetHashCode(DurationPercentage);
         }
-        if(__isset.language) {
+        if((Language != null) && __isset.language) {
           hashcode = (hashcode * 397) + Language.GetHashCode();
         }
         if(__isset.netFrequency) {
@@ -562,7 +562,7 @@ namespace MineVan.EnergyAnalysisV2
         if(__isset.numberOfPumps) {
           hashcode = (hashcode * 397) + NumberOfPumps.GetHashCode();
         }
-        if(__isset.pumpName) {
+        if((PumpName != null) && __isset.pumpName) {
           hashcode = (hashcode * 397) + PumpName.GetHashCode();
         }
         if(__isset.staticHead) {

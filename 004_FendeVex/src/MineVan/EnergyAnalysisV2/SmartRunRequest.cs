@@ -352,7 +352,7 @@ namespace MineVan.EnergyAnalysisV2
                     hashcode = (hashcode * 397) + OperatingFrequency.GetHashCode();
                 if (__isset.qhCurve)
                     hashcode = (hashcode * 397) + Thrift.Collections.TCollections.GetHashCode(QhCurve);
-                if (__isset.baseVars)
+                if ((BaseVars != null) && __isset.baseVars)
                     hashcode = (hashcode * 397) + BaseVars.GetHashCode();
             }
             return hashcode;

@@ -1072,11 +1072,11 @@ namespace MineVan.IntegratedDrv {
             // By the third set field the product exceeds the int range, since 24744613 * 397 is
             // about 9.8 billion. Unchecked lets it wrap instead of throwing OverflowException.
             unchecked {
-              if (__isset.configName)
+              if ((ConfigName != null) && __isset.configName)
                 hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-              if (__isset.meta)
+              if ((Meta != null) && __isset.meta)
                 hashcode = (hashcode * 397) + Meta.GetHashCode();
-              if (__isset.request)
+              if ((Request != null) && __isset.request)
                 hashcode = (hashcode * 397) + Request.GetHashCode();
             }
             return hashcode;
@@ -1280,9 +1280,9 @@ namespace MineVan.IntegratedDrv {
             // wrapping on overflow.
             int hashcode = 157;
             unchecked {
-              if (__isset.success)
+              if ((Success != null) && __isset.success)
                 hashcode = (hashcode * 397) + Success.GetHashCode();
-              if (__isset.ex)
+              if ((Ex != null) && __isset.ex)
                 hashcode = (hashcode * 397) + Ex.GetHashCode();
             }
             return hashcode;
@@ -1466,9 +1466,9 @@ namespace MineVan.IntegratedDrv {
             int hashcode = 157;
             // None set gives 157. Only configName set with hash h gives 62329 + h.
             unchecked {
-              if (__isset.configName)
+              if ((ConfigName != null) && __isset.configName)
                 hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-              if (__isset.meta)
+              if ((Meta != null) && __isset.meta)
                 hashcode = (hashcode * 397) + Meta.GetHashCode();
             }
             return hashcode;
@@ -1645,9 +1645,9 @@ namespace MineVan.IntegratedDrv {
           public override int GetHashCode() {
             int hashcode = 157;
             unchecked {
-              if (__isset.success)
+              if ((Success != null) && __isset.success)
                 hashcode = (hashcode * 397) + Success.GetHashCode();
-              if (__isset.ex)
+              if ((Ex != null) && __isset.ex)
                 hashcode = (hashcode * 397) + Ex.GetHashCode();
             }
             return hashcode;
@@ -1855,11 +1855,11 @@ namespace MineVan.IntegratedDrv {
             int hashcode = 157;
             // Hash order is configName, meta, moduleChain. Three set fields overflow and wrap.
             unchecked {
-              if (__isset.configName)
+              if ((ConfigName != null) && __isset.configName)
                 hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-              if (__isset.meta)
+              if ((Meta != null) && __isset.meta)
                 hashcode = (hashcode * 397) + Meta.GetHashCode();
-              if (__isset.moduleChain)
+              if ((ModuleChain != null) && __isset.moduleChain)
                 hashcode = (hashcode * 397) + ModuleChain.GetHashCode();
             }
             return hashcode;
@@ -2042,9 +2042,9 @@ namespace MineVan.IntegratedDrv {
           public override int GetHashCode() {
             int hashcode = 157;
             unchecked {
-              if (__isset.success)
+              if ((Success != null) && __isset.success)
                 hashcode = (hashcode * 397) + Success.GetHashCode();
-              if (__isset.ex)
+              if ((Ex != null) && __isset.ex)
                 hashcode = (hashcode * 397) + Ex.GetHashCode();
             }
             return hashcode;
@@ -2255,11 +2255,11 @@ namespace MineVan.IntegratedDrv {
             // Seed 157 with multiplier 397, wrapping on overflow under unchecked.
             int hashcode = 157;
             unchecked {
-              if (__isset.configName)
+              if ((ConfigName != null) && __isset.configName)
                 hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-              if (__isset.meta)
+              if ((Meta != null) && __isset.meta)
                 hashcode = (hashcode * 397) + Meta.GetHashCode();
-              if (__isset.request)
+              if ((Request != null) && __isset.request)
                 hashcode = (hashcode * 397) + Request.GetHashCode();
             }
             return hashcode;
@@ -2441,9 +2441,9 @@ namespace MineVan.IntegratedDrv {
           public override int GetHashCode() {
             int hashcode = 157;
             unchecked {
-              if (__isset.success)
+              if ((Success != null) && __isset.success)
                 hashcode = (hashcode * 397) + Success.GetHashCode();
-              if (__isset.ex)
+              if ((Ex != null) && __isset.ex)
                 hashcode = (hashcode * 397) + Ex.GetHashCode();
             }
             return hashcode;
@@ -2651,11 +2651,11 @@ namespace MineVan.IntegratedDrv {
             // Same 157 and 397 hash scheme as the other structs.
             int hashcode = 157;
             unchecked {
-              if (__isset.configName)
+              if ((ConfigName != null) && __isset.configName)
                 hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-              if (__isset.meta)
+              if ((Meta != null) && __isset.meta)
                 hashcode = (hashcode * 397) + Meta.GetHashCode();
-              if (__isset.request)
+              if ((Request != null) && __isset.request)
                 hashcode = (hashcode * 397) + Request.GetHashCode();
             }
             return hashcode;
@@ -2837,9 +2837,9 @@ namespace MineVan.IntegratedDrv {
           public override int GetHashCode() {
             int hashcode = 157;
             unchecked {
-              if (__isset.success)
+              if ((Success != null) && __isset.success)
                 hashcode = (hashcode * 397) + Success.GetHashCode();
-              if (__isset.ex)
+              if ((Ex != null) && __isset.ex)
                 hashcode = (hashcode * 397) + Ex.GetHashCode();
             }
             return hashcode;
@@ -3009,9 +3009,9 @@ namespace MineVan.IntegratedDrv {
           public override int GetHashCode() {
             int hashcode = 157;
             unchecked {
-              if (__isset.configName)
+              if ((ConfigName != null) && __isset.configName)
                 hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-              if (__isset.meta)
+              if ((Meta != null) && __isset.meta)
                 hashcode = (hashcode * 397) + Meta.GetHashCode();
             }
             return hashcode;
@@ -3188,9 +3188,9 @@ namespace MineVan.IntegratedDrv {
           public override int GetHashCode() {
             int hashcode = 157;
             unchecked {
-              if (__isset.success)
+              if ((Success != null) && __isset.success)
                 hashcode = (hashcode * 397) + Success.GetHashCode();
-              if (__isset.ex)
+              if ((Ex != null) && __isset.ex)
                 hashcode = (hashcode * 397) + Ex.GetHashCode();
             }
             return hashcode;
@@ -3396,11 +3396,11 @@ namespace MineVan.IntegratedDrv {
           public override int GetHashCode() {
             int hashcode = 157;
             unchecked {
-              if (__isset.configName)
+              if ((ConfigName != null) && __isset.configName)
                 hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-              if (__isset.meta)
+              if ((Meta != null) && __isset.meta)
                 hashcode = (hashcode * 397) + Meta.GetHashCode();
-              if (__isset.request)
+              if ((Request != null) && __isset.request)
                 hashcode = (hashcode * 397) + Request.GetHashCode();
             }
             return hashcode;
@@ -3581,9 +3581,9 @@ namespace MineVan.IntegratedDrv {
           public override int GetHashCode() {
             int hashcode = 157;
             unchecked {
-              if (__isset.success)
+              if ((Success != null) && __isset.success)
                 hashcode = (hashcode * 397) + Success.GetHashCode();
-              if (__isset.ex)
+              if ((Ex != null) && __isset.ex)
                 hashcode = (hashcode * 397) + Ex.GetHashCode();
             }
             return hashcode;
@@ -3789,11 +3789,11 @@ namespace MineVan.IntegratedDrv {
           public override int GetHashCode() {
             int hashcode = 157;
             unchecked {
-              if (__isset.configName)
+              if ((ConfigName != null) && __isset.configName)
                 hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-              if (__isset.meta)
+              if ((Meta != null) && __isset.meta)
                 hashcode = (hashcode * 397) + Meta.GetHashCode();
-              if (__isset.request)
+              if ((Request != null) && __isset.request)
                 hashcode = (hashcode * 397) + Request.GetHashCode();
             }
             return hashcode;
@@ -3975,9 +3975,9 @@ namespace MineVan.IntegratedDrv {
           public override int GetHashCode() {
             int hashcode = 157;
             unchecked {
-              if (__isset.success)
+              if ((Success != null) && __isset.success)
                 hashcode = (hashcode * 397) + Success.GetHashCode();
-              if (__isset.ex)
+              if ((Ex != null) && __isset.ex)
                 hashcode = (hashcode * 397) + Ex.GetHashCode();
             }
             return hashcode;
@@ -4183,11 +4183,11 @@ namespace MineVan.IntegratedDrv {
           public override int GetHashCode() {
             int hashcode = 157;
             unchecked {
-              if (__isset.configName)
+              if ((ConfigName != null) && __isset.configName)
                 hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-              if (__isset.meta)
+              if ((Meta != null) && __isset.meta)
                 hashcode = (hashcode * 397) + Meta.GetHashCode();
-              if (__isset.request)
+              if ((Request != null) && __isset.request)
                 hashcode = (hashcode * 397) + Request.GetHashCode();
             }
             return hashcode;
@@ -4370,9 +4370,9 @@ namespace MineVan.IntegratedDrv {
           public override int GetHashCode() {
             int hashcode = 157;
             unchecked {
-              if (__isset.success)
+              if ((Success != null) && __isset.success)
                 hashcode = (hashcode * 397) + Success.GetHashCode();
-              if (__isset.ex)
+              if ((Ex != null) && __isset.ex)
                 hashcode = (hashcode * 397) + Ex.GetHashCode();
             }
             return hashcode;

@@ -188,10 +188,10 @@ namespace MineVan.IntegratedDrv
     public override int GetHashCode() {
       int hashcode = 157;
       unchecked {
-        if (__isset.SalesCode) {
+        if ((SalesCode != null) && __isset.SalesCode) {
           hashcode = (hashcode * 397) + SalesCode.GetHashCode();
         }
-        if (__isset.VersionCode) {
+        if ((VersionCode != null) && __isset.VersionCode) {
           hashcode = (hashcode * 397) + VersionCode.GetHashCode();
         }
       }
@@ -376,10 +376,10 @@ namespace MineVan.IntegratedDrv
     public override int GetHashCode() {
       int hashcode = 157;
       unchecked {
-        if (__isset.ApprovalName) {
+        if ((ApprovalName != null) && __isset.ApprovalName) {
           hashcode = (hashcode * 397) + ApprovalName.GetHashCode();
         }
-        if (__isset.ModuleChain) {
+        if ((ModuleChain != null) && __isset.ModuleChain) {
           hashcode = (hashcode * 397) + ModuleChain.GetHashCode();
         }
       }
@@ -604,13 +604,13 @@ namespace MineVan.IntegratedDrv
       unchecked {
         // With all three fields set the result is ((157 * 397 + a) * 397 + b) * 397 + c, where a,
         // b and c are the field hashes in ID order.
-        if (__isset.DataPlate) {
+        if ((DataPlate != null) && __isset.DataPlate) {
           hashcode = (hashcode * 397) + DataPlate.GetHashCode();
         }
-        if (__isset.Message) {
+        if ((Message != null) && __isset.Message) {
           hashcode = (hashcode * 397) + Message.GetHashCode();
         }
-        if (__isset.RequestedModule) {
+        if ((RequestedModule != null) && __isset.RequestedModule) {
           hashcode = (hashcode * 397) + RequestedModule.GetHashCode();
         }
       }
@@ -854,7 +854,7 @@ namespace MineVan.IntegratedDrv
     public override int GetHashCode() {
       int hashcode = 157;
       unchecked {
-        if (__isset.SalesCode) {
+        if ((SalesCode != null) && __isset.SalesCode) {
           hashcode = (hashcode * 397) + SalesCode.GetHashCode();
         }
       }

@@ -1613,15 +1613,15 @@ namespace MineVan.PerfDataService
           hashcode = (hashcode * 397) + ConfigurationId.GetHashCode();
         if (__isset.PerformanceId)
           hashcode = (hashcode * 397) + PerformanceId.GetHashCode();
-        if (__isset.Created)
+        if ((Created != null) && __isset.Created)
           hashcode = (hashcode * 397) + Created.GetHashCode();
-        if (__isset.LastUpdate)
+        if ((LastUpdate != null) && __isset.LastUpdate)
           hashcode = (hashcode * 397) + LastUpdate.GetHashCode();
         if (__isset.RatingIssue)
           hashcode = (hashcode * 397) + RatingIssue.GetHashCode();
         if (__isset.RatingStatus)
           hashcode = (hashcode * 397) + RatingStatus.GetHashCode();
-        if (__isset.AsyCoupling)
+        if ((AsyCoupling != null) && __isset.AsyCoupling)
           hashcode = (hashcode * 397) + AsyCoupling.GetHashCode();
         if (__isset.AsyRatedCurrent)
           hashcode = (hashcode * 397) + AsyRatedCurrent.GetHashCode();
@@ -1631,7 +1631,7 @@ namespace MineVan.PerfDataService
           hashcode = (hashcode * 397) + BepFlow.GetHashCode();
         if (__isset.BepHead)
           hashcode = (hashcode * 397) + BepHead.GetHashCode();
-        if (__isset.DutyClass)
+        if ((DutyClass != null) && __isset.DutyClass)
           hashcode = (hashcode * 397) + DutyClass.GetHashCode();
         if (__isset.Efficiency100)
           hashcode = (hashcode * 397) + Efficiency100.GetHashCode();
@@ -1639,13 +1639,13 @@ namespace MineVan.PerfDataService
           hashcode = (hashcode * 397) + Efficiency50.GetHashCode();
         if (__isset.Efficiency75)
           hashcode = (hashcode * 397) + Efficiency75.GetHashCode();
-        if (__isset.EfficiencyClass)
+        if ((EfficiencyClass != null) && __isset.EfficiencyClass)
           hashcode = (hashcode * 397) + EfficiencyClass.GetHashCode();
         if (__isset.ImpellerAngle)
           hashcode = (hashcode * 397) + ImpellerAngle.GetHashCode();
         if (__isset.ImpellerDiameter)
           hashcode = (hashcode * 397) + ImpellerDiameter.GetHashCode();
-        if (__isset.LockedRotorCode)
+        if ((LockedRotorCode != null) && __isset.LockedRotorCode)
           hashcode = (hashcode * 397) + LockedRotorCode.GetHashCode();
         if (__isset.MotorRatedSpeed)
           hashcode = (hashcode * 397) + MotorRatedSpeed.GetHashCode();
@@ -1663,7 +1663,7 @@ namespace MineVan.PerfDataService
           hashcode = (hashcode * 397) + Speed50.GetHashCode();
         if (__isset.Speed75)
           hashcode = (hashcode * 397) + Speed75.GetHashCode();
-        if (__isset.PropellerCode)
+        if ((PropellerCode != null) && __isset.PropellerCode)
           hashcode = (hashcode * 397) + PropellerCode.GetHashCode();
         if (__isset.PropellerSpeed)
           hashcode = (hashcode * 397) + PropellerSpeed.GetHashCode();
@@ -1681,7 +1681,7 @@ namespace MineVan.PerfDataService
           hashcode = (hashcode * 397) + StartMaxNo.GetHashCode();
         if (__isset.StartCurrentRatio)
           hashcode = (hashcode * 397) + StartCurrentRatio.GetHashCode();
-        if (__isset.StatorVariant)
+        if ((StatorVariant != null) && __isset.StatorVariant)
           hashcode = (hashcode * 397) + StatorVariant.GetHashCode();
         if (__isset.Temperature)
           hashcode = (hashcode * 397) + Temperature.GetHashCode();

@@ -865,7 +865,7 @@ namespace MineVan.PerformanceExt
         if(__isset.EtaCorrectionFactor) hashcode = (hashcode * 397) + EtaCorrectionFactor.GetHashCode();
         if(__isset.FlowCorrectionFactor) hashcode = (hashcode * 397) + FlowCorrectionFactor.GetHashCode();
         if(__isset.FlowValues) hashcode = (hashcode * 397) + TCollections.GetHashCode(FlowValues);
-        if(__isset.FluidProperties) hashcode = (hashcode * 397) + FluidProperties.GetHashCode();
+        if((FluidProperties != null) && __isset.FluidProperties) hashcode = (hashcode * 397) + FluidProperties.GetHashCode();
         if(__isset.HeadCorrectionFactor) hashcode = (hashcode * 397) + HeadCorrectionFactor.GetHashCode();
         if(__isset.HeadValues) hashcode = (hashcode * 397) + TCollections.GetHashCode(HeadValues);
         if(__isset.NpshCorrectionFactor) hashcode = (hashcode * 397) + NpshCorrectionFactor.GetHashCode();

@@ -611,9 +611,9 @@ namespace MineVan.SludgeHandling {
       // is 62329 plus the string hash. Unchecked lets large values wrap instead of throwing.
       int hashcode = 157;
       unchecked {
-        if (__isset.configName)
+        if ((ConfigName != null) && __isset.configName)
           hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-        if (__isset.meta)
+        if ((Meta != null) && __isset.meta)
           hashcode = (hashcode * 397) + Meta.GetHashCode();
       }
       return hashcode;
@@ -801,9 +801,9 @@ namespace MineVan.SludgeHandling {
     public override int GetHashCode() {
       int hashcode = 157;
       unchecked {
-        if (__isset.success)
+        if ((Success != null) && __isset.success)
           hashcode = (hashcode * 397) + Success.GetHashCode();
-        if (__isset.ex)
+        if ((Ex != null) && __isset.ex)
           hashcode = (hashcode * 397) + Ex.GetHashCode();
       }
       return hashcode;
@@ -1016,11 +1016,11 @@ namespace MineVan.SludgeHandling {
     public override int GetHashCode() {
       int hashcode = 157;
       unchecked {
-        if (__isset.configName)
+        if ((ConfigName != null) && __isset.configName)
           hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-        if (__isset.meta)
+        if ((Meta != null) && __isset.meta)
           hashcode = (hashcode * 397) + Meta.GetHashCode();
-        if (__isset.request)
+        if ((Request != null) && __isset.request)
           hashcode = (hashcode * 397) + Request.GetHashCode();
       }
       return hashcode;
@@ -1206,9 +1206,9 @@ namespace MineVan.SludgeHandling {
     public override int GetHashCode() {
       int hashcode = 157;
       unchecked {
-        if (__isset.success)
+        if ((Success != null) && __isset.success)
           hashcode = (hashcode * 397) + Success.GetHashCode();
-        if (__isset.ex)
+        if ((Ex != null) && __isset.ex)
           hashcode = (hashcode * 397) + Ex.GetHashCode();
       }
       return hashcode;
@@ -1409,11 +1409,11 @@ namespace MineVan.SludgeHandling {
     public override int GetHashCode() {
       int hashcode = 157;
       unchecked {
-        if (__isset.configName)
+        if ((ConfigName != null) && __isset.configName)
           hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-        if (__isset.meta)
+        if ((Meta != null) && __isset.meta)
           hashcode = (hashcode * 397) + Meta.GetHashCode();
-        if (__isset.request)
+        if ((Request != null) && __isset.request)
           hashcode = (hashcode * 397) + Request.GetHashCode();
       }
       return hashcode;
@@ -1599,9 +1599,9 @@ namespace MineVan.SludgeHandling {
     public override int GetHashCode() {
       int hashcode = 157;
       unchecked {
-        if (__isset.success)
+        if ((Success != null) && __isset.success)
           hashcode = (hashcode * 397) + Success.GetHashCode();
-        if (__isset.ex)
+        if ((Ex != null) && __isset.ex)
           hashcode = (hashcode * 397) + Ex.GetHashCode();
       }
       return hashcode;
@@ -1801,11 +1801,11 @@ namespace MineVan.SludgeHandling {
     public override int GetHashCode() {
       int hashcode = 157;
       unchecked {
-        if (__isset.configName)
+        if ((ConfigName != null) && __isset.configName)
           hashcode = (hashcode * 397) + ConfigName.GetHashCode();
-        if (__isset.meta)
+        if ((Meta != null) && __isset.meta)
           hashcode = (hashcode * 397) + Meta.GetHashCode();
-        if (__isset.request)
+        if ((Request != null) && __isset.request)
           hashcode = (hashcode * 397) + Request.GetHashCode();
       }
       return hashcode;
@@ -1991,9 +1991,9 @@ namespace MineVan.SludgeHandling {
     public override int GetHashCode() {
       int hashcode = 157;
       unchecked {
-        if (__isset.success)
+        if ((Success != null) && __isset.success)
           hashcode = (hashcode * 397) + Success.GetHashCode();
-        if (__isset.ex)
+        if ((Ex != null) && __isset.ex)
           hashcode = (hashcode * 397) + Ex.GetHashCode();
       }
       return hashcode;

@@ -1685,101 +1685,101 @@ namespace MineVan.TeldaviaREST
     public override int GetHashCode() {
       int hashcode = 157;
       unchecked {
-        if(__isset.pump_state_id)
+        if((Pump_state_id != null) && __isset.pump_state_id)
           hashcode = (hashcode * 397) + Pump_state_id.GetHashCode();
-        if(__isset.size)
+        if((Size != null) && __isset.size)
           hashcode = (hashcode * 397) + Size.GetHashCode();
-        if(__isset.curve)
+        if((Curve != null) && __isset.curve)
           hashcode = (hashcode * 397) + Curve.GetHashCode();
-        if(__isset.impeller)
+        if((Impeller != null) && __isset.impeller)
           hashcode = (hashcode * 397) + Impeller.GetHashCode();
-        if(__isset.flagcount)
+        if((Flagcount != null) && __isset.flagcount)
           hashcode = (hashcode * 397) + Flagcount.GetHashCode();
-        if(__isset.type)
+        if((Type != null) && __isset.type)
           hashcode = (hashcode * 397) + Type.GetHashCode();
-        if(__isset.speed)
+        if((Speed != null) && __isset.speed)
           hashcode = (hashcode * 397) + Speed.GetHashCode();
-        if(__isset.diameter)
+        if((Diameter != null) && __isset.diameter)
           hashcode = (hashcode * 397) + Diameter.GetHashCode();
-        if(__isset.head)
+        if((Head != null) && __isset.head)
           hashcode = (hashcode * 397) + Head.GetHashCode();
-        if(__isset.efficiency)
+        if((Efficiency != null) && __isset.efficiency)
           hashcode = (hashcode * 397) + Efficiency.GetHashCode();
-        if(__isset.bestefficiency)
+        if((Bestefficiency != null) && __isset.bestefficiency)
           hashcode = (hashcode * 397) + Bestefficiency.GetHashCode();
-        if(__isset.npshr)
+        if((Npshr != null) && __isset.npshr)
           hashcode = (hashcode * 397) + Npshr.GetHashCode();
-        if(__isset.power)
+        if((Power != null) && __isset.power)
           hashcode = (hashcode * 397) + Power.GetHashCode();
-        if(__isset.motorpower)
+        if((Motorpower != null) && __isset.motorpower)
           hashcode = (hashcode * 397) + Motorpower.GetHashCode();
-        if(__isset.frame)
+        if((Frame != null) && __isset.frame)
           hashcode = (hashcode * 397) + Frame.GetHashCode();
-        if(__isset.minflow)
+        if((Minflow != null) && __isset.minflow)
           hashcode = (hashcode * 397) + Minflow.GetHashCode();
-        if(__isset.flow)
+        if((Flow != null) && __isset.flow)
           hashcode = (hashcode * 397) + Flow.GetHashCode();
-        if(__isset.sphere)
+        if((Sphere != null) && __isset.sphere)
           hashcode = (hashcode * 397) + Sphere.GetHashCode();
-        if(__isset.stages)
+        if((Stages != null) && __isset.stages)
           hashcode = (hashcode * 397) + Stages.GetHashCode();
-        if(__isset.shutoff_head)
+        if((Shutoff_head != null) && __isset.shutoff_head)
           hashcode = (hashcode * 397) + Shutoff_head.GetHashCode();
-        if(__isset.nol_power)
+        if((Nol_power != null) && __isset.nol_power)
           hashcode = (hashcode * 397) + Nol_power.GetHashCode();
-        if(__isset.max_curve_label)
+        if((Max_curve_label != null) && __isset.max_curve_label)
           hashcode = (hashcode * 397) + Max_curve_label.GetHashCode();
-        if(__isset.max_curve_power)
+        if((Max_curve_power != null) && __isset.max_curve_power)
           hashcode = (hashcode * 397) + Max_curve_power.GetHashCode();
-        if(__isset.powerlimit)
+        if((Powerlimit != null) && __isset.powerlimit)
           hashcode = (hashcode * 397) + Powerlimit.GetHashCode();
-        if(__isset.bowlsize)
+        if((Bowlsize != null) && __isset.bowlsize)
           hashcode = (hashcode * 397) + Bowlsize.GetHashCode();
-        if(__isset.pumpspecificspeed)
+        if((Pumpspecificspeed != null) && __isset.pumpspecificspeed)
           hashcode = (hashcode * 397) + Pumpspecificspeed.GetHashCode();
-        if(__isset.suctionspecificspeed)
+        if((Suctionspecificspeed != null) && __isset.suctionspecificspeed)
           hashcode = (hashcode * 397) + Suctionspecificspeed.GetHashCode();
-        if(__isset.bep_flow)
+        if((Bep_flow != null) && __isset.bep_flow)
           hashcode = (hashcode * 397) + Bep_flow.GetHashCode();
-        if(__isset.eye_area)
+        if((Eye_area != null) && __isset.eye_area)
           hashcode = (hashcode * 397) + Eye_area.GetHashCode();
-        if(__isset.max_lateral)
+        if((Max_lateral != null) && __isset.max_lateral)
           hashcode = (hashcode * 397) + Max_lateral.GetHashCode();
-        if(__isset.max_speed)
+        if((Max_speed != null) && __isset.max_speed)
           hashcode = (hashcode * 397) + Max_speed.GetHashCode();
-        if(__isset.min_speed)
+        if((Min_speed != null) && __isset.min_speed)
           hashcode = (hashcode * 397) + Min_speed.GetHashCode();
-        if(__isset.nol_power_flow)
+        if((Nol_power_flow != null) && __isset.nol_power_flow)
           hashcode = (hashcode * 397) + Nol_power_flow.GetHashCode();
-        if(__isset.pressure_limit)
+        if((Pressure_limit != null) && __isset.pressure_limit)
           hashcode = (hashcode * 397) + Pressure_limit.GetHashCode();
-        if(__isset.shutoff_dp)
+        if((Shutoff_dp != null) && __isset.shutoff_dp)
           hashcode = (hashcode * 397) + Shutoff_dp.GetHashCode();
-        if(__isset.temperature_limit)
+        if((Temperature_limit != null) && __isset.temperature_limit)
           hashcode = (hashcode * 397) + Temperature_limit.GetHashCode();
-        if(__isset.thrust_k_factor)
+        if((Thrust_k_factor != null) && __isset.thrust_k_factor)
           hashcode = (hashcode * 397) + Thrust_k_factor.GetHashCode();
-        if(__isset.max_curve_power_flow)
+        if((Max_curve_power_flow != null) && __isset.max_curve_power_flow)
           hashcode = (hashcode * 397) + Max_curve_power_flow.GetHashCode();
-        if(__isset.is_deleted)
+        if((Is_deleted != null) && __isset.is_deleted)
           hashcode = (hashcode * 397) + Is_deleted.GetHashCode();
-        if(__isset.pump_id)
+        if((Pump_id != null) && __isset.pump_id)
           hashcode = (hashcode * 397) + Pump_id.GetHashCode();
-        if(__isset.casing_material_name)
+        if((Casing_material_name != null) && __isset.casing_material_name)
           hashcode = (hashcode * 397) + Casing_material_name.GetHashCode();
-        if(__isset.casing_material_factor)
+        if((Casing_material_factor != null) && __isset.casing_material_factor)
           hashcode = (hashcode * 397) + Casing_material_factor.GetHashCode();
-        if(__isset.impeller_material_name)
+        if((Impeller_material_name != null) && __isset.impeller_material_name)
           hashcode = (hashcode * 397) + Impeller_material_name.GetHashCode();
-        if(__isset.impeller_material_factor)
+        if((Impeller_material_factor != null) && __isset.impeller_material_factor)
           hashcode = (hashcode * 397) + Impeller_material_factor.GetHashCode();
-        if(__isset.thumbnail)
+        if((Thumbnail != null) && __isset.thumbnail)
           hashcode = (hashcode * 397) + Thumbnail.GetHashCode();
-        if(__isset.pump_speed_unit)
+        if((Pump_speed_unit != null) && __isset.pump_speed_unit)
           hashcode = (hashcode * 397) + Pump_speed_unit.GetHashCode();
-        if(__isset.bep_head)
+        if((Bep_head != null) && __isset.bep_head)
           hashcode = (hashcode * 397) + Bep_head.GetHashCode();
-        if(__isset.head_at_design)
+        if((Head_at_design != null) && __isset.head_at_design)
           hashcode = (hashcode * 397) + Head_at_design.GetHashCode();
         if(__isset.static_data)
           hashcode = (hashcode * 397) + TCollections.GetHashCode(Static_data);
