@@ -27,5 +27,7 @@ public class TordaraCadCenterTests(Servers servers)
 
         var unknown = await Assert.ThrowsAsync<FendeVexException>(() => client.GetDrawingMetaDataAsync(Servers.Meta(), new GetDrawingMetaData { Series = "ZZ" }));
         Assert.Contains("DimDrawingsException", unknown.Info);
+        var refused = await Assert.ThrowsAsync<FendeVexException>(() => client.GetDrawingMetaDataAsync(Servers.Meta("wrong-secret"), new GetDrawingMetaData { Series = "DX" }));
+        Assert.Equal("Api key invalid", refused.Msg);
     }
 }
