@@ -181,6 +181,9 @@ public class PerformanceServiceTests
         // fluid puts the water field's min and max curves first.
         Assert.All(answers[0].Configurations, c => Assert.Equal(new[] { 1, 1, 1, 1, 1, 1, 1, 3 }, c.Curves.Select(k => k.CurveType)));
         Assert.Equal(new[] { 1, 1, 2, 2, 2, 2, 2, 2, 2, 4 }, answers[1].Configurations.Single().Curves.Select(k => k.CurveType));
+        // The five interval curves lie between the min and max curves' speeds.
+        var water = answers[0].Configurations[0].Curves.ToList();
+        Assert.All(water.Skip(1).Take(5), k => Assert.InRange(k.Speed.Max(), water[0].Speed.Max(), water[6].Speed.Min()));
         foreach (var (configuration, flow, head) in new[] { (answers[0].Configurations[0], 0.02, 8.0), (answers[0].Configurations[1], 0.02, 8.0), (answers[1].Configurations[0], 0.015, 10.0) })
         {
             // The pump's curve at the duty point's speed runs through the duty point.
