@@ -43,8 +43,8 @@ sealed class PerformanceHostCopy : IDisposable
         Servers.WaitForPort(port);
     }
 
-    /// <summary>A copy of configuration 101 under a new id, valid from now.</summary>
-    public void AddConfiguration(int id, int? replacing, string assemblyFileVersion)
+    /// <summary>A copy of configuration 101 under a new id, valid from now, changed by change.</summary>
+    public void AddConfiguration(int id, int? replacing, string assemblyFileVersion, Action<JObject> change = null)
     {
         var folder = Path.Combine(dir, "Data/ProductConfigurations");
         var configuration = JObject.Parse(File.ReadAllText(Path.Combine(folder, "101.json")));
@@ -52,6 +52,7 @@ sealed class PerformanceHostCopy : IDisposable
         configuration["Replacing"] = replacing;
         configuration["AssemblyFileVersion"] = assemblyFileVersion;
         configuration["ValidFrom"] = DateTime.Now.ToString("s");
+        change?.Invoke(configuration);
         File.WriteAllText(Path.Combine(folder, id + ".json"), configuration.ToString());
     }
 
@@ -194,6 +195,14 @@ public class PerformanceServiceTests
             Assert.InRange(headAtFlow, head * 0.95, head * 1.05);
             Assert.InRange(curve.ExtendedData.SpecificEnergyAtDutyPoint.Speed, 900, 1500);
         }
+
+        // With a head limit of 9 m, the points of the duty point's curve above it are lowered to it.
+        Thread.Sleep(1100);
+        host.AddConfiguration(103, null, "1.0.0.0", c => c["DataItems"][0]["Hydraulic"]["Limits"]["MaxHead"] = 9);
+        await host.Call("PopulateProductConfigurations");
+        host.Until(Configurations, rows => rows.Count == 3);
+        var limited = await host.DutyPointSearch(new DutyPointSearchRequest { Questions = new[] { Ask(1000, 1, 0.02, 8, (103, 'P')) } });
+        Assert.InRange(limited.Answers.Single().Configurations.Single().Curves.Last().Head.Max(), 8, 9.001);
     }
 
     [Fact]
