@@ -11,7 +11,7 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
     /// PumpResult objects that are passed in, and many methods here write results or rescaled
     /// curves back into those objects.
     /// </summary>
-    internal class FxP
+    internal partial class FxP
     {
         public static double GetDriveEfficiency(double nominalSpeed, double flow, double nominalTorque, double motorSize, IEnumerable<double> motorEfficiencyConstants)
         {
