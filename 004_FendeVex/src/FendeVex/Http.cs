@@ -49,14 +49,7 @@ namespace FendeVex
             // http. With no schema and no port, the schema is http.
             if (string.IsNullOrEmpty(schema))
             {
-                if (port != 0)
-                {
-                    schema = (port == 443) ? "https" : "http";
-                }
-                else
-                {
-                    schema = "http";
-                }
+                schema = (port == 443) ? "https" : "http";
             }
 
             if (port == 0)
