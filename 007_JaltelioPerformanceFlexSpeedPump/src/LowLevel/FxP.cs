@@ -1883,7 +1883,7 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
                 {
                     // speedLimit is reset for each point and carries over only between the checks
                     // of that point.
-                    speedLimit = GetSpeedHead(data, data2, flows[index], heads[index], consumedPowers[index], (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0, data.MaxHead);
+                    speedLimit = GetSpeedHead(data, data2, flows[index], heads[index], consumedPowers[index], npshHeads[index], data.MaxHead);
                 }
 
                 if (speedLimit > 0.0 && speedLimit < maxAllowedSpeed)
@@ -1893,7 +1893,7 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
 
                 if (data3.DutyPoint.CrossCurveFlow.NpshHead[index] > data2.DutyPoint.NpshAvailable && data2.DutyPoint.NpshAvailable > 0.0)
                 {
-                    speedLimit = GetSpeedNpsh(data, data2, flows[index], heads[index], consumedPowers[index], (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0, data2.DutyPoint.NpshAvailable);
+                    speedLimit = GetSpeedNpsh(data, data2, flows[index], heads[index], consumedPowers[index], npshHeads[index], data2.DutyPoint.NpshAvailable);
                 }
 
                 if (speedLimit > 0.0 && speedLimit < maxAllowedSpeed)
@@ -1903,7 +1903,7 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
 
                 if (data3.DutyPoint.CrossCurveFlow.PowerAtPosition[PowerPosition.Vfd][index] * 30.0 / Math.PI / dutySpeed / data.Transfer.Ratio > data.MaxTorque[PowerPosition.Vfd] && data.MaxTorque[PowerPosition.Vfd] > 0.0)
                 {
-                    speedLimit = GetSpeedTorque(data, data2, flows[index], heads[index], consumedPowers[index], (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0, data.MaxTorque[PowerPosition.Vfd], PowerPosition.Vfd);
+                    speedLimit = GetSpeedTorque(data, data2, flows[index], heads[index], consumedPowers[index], npshHeads[index], data.MaxTorque[PowerPosition.Vfd], PowerPosition.Vfd);
                 }
 
                 if (speedLimit > 0.0 && speedLimit < maxAllowedSpeed)
@@ -1913,7 +1913,7 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
 
                 if (data3.DutyPoint.CrossCurveFlow.PowerAtPosition[PowerPosition.Motor][index] * 30.0 / Math.PI / dutySpeed / data.Transfer.Ratio > data.MaxTorque[PowerPosition.Motor] && data.MaxTorque[PowerPosition.Motor] > 0.0)
                 {
-                    speedLimit = GetSpeedTorque(data, data2, flows[index], heads[index], consumedPowers[index], (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0, data.MaxTorque[PowerPosition.Motor], PowerPosition.Motor);
+                    speedLimit = GetSpeedTorque(data, data2, flows[index], heads[index], consumedPowers[index], npshHeads[index], data.MaxTorque[PowerPosition.Motor], PowerPosition.Motor);
                 }
 
                 if (speedLimit > 0.0 && speedLimit < maxAllowedSpeed)
@@ -1923,7 +1923,7 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
 
                 if (data3.DutyPoint.CrossCurveFlow.PowerAtPosition[PowerPosition.Hydraulic][index] * 30.0 / Math.PI / dutySpeed > data.MaxTorque[PowerPosition.Hydraulic] && data.MaxTorque[PowerPosition.Hydraulic] > 0.0)
                 {
-                    speedLimit = GetSpeedTorque(data, data2, flows[index], heads[index], consumedPowers[index], (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0, data.MaxTorque[PowerPosition.Hydraulic], PowerPosition.Hydraulic);
+                    speedLimit = GetSpeedTorque(data, data2, flows[index], heads[index], consumedPowers[index], npshHeads[index], data.MaxTorque[PowerPosition.Hydraulic], PowerPosition.Hydraulic);
                 }
 
                 if (speedLimit > 0.0 && speedLimit < maxAllowedSpeed)
@@ -1935,7 +1935,7 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
                 {
                     if (data3.DutyPoint.CrossCurveFlow.PowerAtPosition[(PowerPosition)position][index] > data.MaxPower[(PowerPosition)position] && data.MaxPower[(PowerPosition)position] > 0.0)
                     {
-                        speedLimit = GetSpeedPower(data, data2, flows[index], heads[index], consumedPowers[index], (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0, data.MaxPower[(PowerPosition)position], (PowerPosition)position);
+                        speedLimit = GetSpeedPower(data, data2, flows[index], heads[index], consumedPowers[index], npshHeads[index], data.MaxPower[(PowerPosition)position], (PowerPosition)position);
                     }
 
                     if (speedLimit > 0.0 && speedLimit < maxAllowedSpeed)
@@ -1946,7 +1946,7 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
 
                 if (data3.DutyPoint.CrossCurveFlow.PowerAtPosition[PowerPosition.Input][index] / data2.Voltage / data3.DutyPoint.CrossCurveFlow.PowerFactor[index] / Math.Sqrt(3.0) > data2.MaxCurrent && data2.MaxCurrent * data2.Voltage > 0.0)
                 {
-                    speedLimit = GetSpeedCurrent(data, data2, flows[index], heads[index], consumedPowers[index], (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0, data2.MaxCurrent);
+                    speedLimit = GetSpeedCurrent(data, data2, flows[index], heads[index], consumedPowers[index], npshHeads[index], data2.MaxCurrent);
                 }
 
                 if (speedLimit > 0.0 && speedLimit < maxAllowedSpeed)
@@ -1968,7 +1968,7 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
                         flows[index],
                         heads[index],
                         consumedPowers[index],
-                        (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0,
+                        npshHeads[index],
                         data3.DutyPoint.CrossCurveFlow.Speed[index],
                         ref data3.DutyPoint.CrossCurveFlow.Flow[index],
                         ref data3.DutyPoint.CrossCurveFlow.Head[index],
@@ -1995,7 +1995,7 @@ namespace Jaltelio.Performance.FlexSpeedPump.Calculations.LowLevel
                         flows[index],
                         heads[index],
                         consumedPowers[index],
-                        (data.NpshPump.Length > index) ? data.NpshPump[index] : 0.0,
+                        npshHeads[index],
                         data3.DutyPoint.CrossCurveFlow.Speed[index],
                         ref data3.DutyPoint.CrossCurveFlow.Flow[index],
                         ref data3.DutyPoint.CrossCurveFlow.Head[index],
