@@ -156,11 +156,27 @@ public class PerformanceServiceTests
         Assert.Equal(new[] { "101 4 P,S 103", "102 3 T ", "103 3 P,S " },
             host.Until(Configurations, rows => rows.Count == 3 && rows[0][1] is 4L).Select(r => string.Join(" ", r)));
 
+        // Data that can't be had (105's id under another name) writes no Ok entry, so the next
+        // update asks for 105 again.
         Thread.Sleep(1100);
-        host.AddConfiguration(104, null, "2.0.0.0");
+        string validFrom = null;
+        host.AddConfiguration(104, null, "1.0.0.0");
+        host.AddConfiguration(105, null, "1.0.0.0", c => { validFrom = (string)c["ValidFrom"]; c.Remove("ProductConfigurationId"); c["productConfigurationId"] = 105; });
         await host.Call("PopulateProductConfigurations");
-        Assert.Equal("Error 2.0.0.0 The service needs to be updated immediately.", string.Join(" ", host.Rows(UpdateLog).Last()));
-        Assert.Equal(3, host.Rows(Configurations).Count);
+        Assert.Equal(2, host.Rows(UpdateLog).Count);
+        host.AddConfiguration(105, null, "1.0.0.0", c => c["ValidFrom"] = validFrom);
+        await host.Call("PopulateProductConfigurations");
+        Assert.Equal(5, host.Until("select distinct id from productConfiguration", rows => rows.Count == 5).Count);
+
+        // The Error entry keeps the version in force, so a later batch of the new version is refused too.
+        foreach (var id in new[] { 106, 107 })
+        {
+            Thread.Sleep(1100);
+            host.AddConfiguration(id, null, "2.0.0.0");
+            await host.Call("PopulateProductConfigurations");
+            Assert.Equal("Error 1.0.0.0 The service needs to be updated immediately.", string.Join(" ", host.Rows(UpdateLog).Last()));
+        }
+        Assert.Equal(5, host.Rows("select distinct id from productConfiguration").Count);
         var response = await host.DutyPointSearch(new DutyPointSearchRequest { Questions = new[] { Ask(1000, 1, 0.02, 8, (101, 'P')) } });
         Assert.Equal(new[] { "The service needs to be updated immediately." }, response.ValidationErrors);
         Assert.Empty(response.Answers);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
@@ -48,15 +49,21 @@ namespace Jaltelio.Performance.PerformanceService.Managers
                 {
                     // Logged as Error so ServiceValidationHelper reports this message on every
                     // later request until a successful update replaces it.
-                    this.databaseService.LogProductConfigurationsUpdate(ServiceStatus.Error.ToString(), "The service needs to be updated immediately.", assemblyVersion);
+                    this.databaseService.LogProductConfigurationsUpdate(ServiceStatus.Error.ToString(), "The service needs to be updated immediately.", updateLog.AssemblyFileVersion);
                     return;
                 }
 
+                var saves = new List<Task<bool>>();
                 foreach (var productConfiguration in productConfigurations)
                 {
-                    // Each save runs fire-and-forget, so the Ok entry below is written before the
-                    // saves finish and without knowing whether they succeed.
-                    Task.Factory.StartNew(() => this.UpdateProductConfigurationData(productConfiguration));
+                    // The Ok entry below is written only when every save succeeds, so a failed one
+                    // is requested again on the next tick.
+                    saves.Add(Task.Factory.StartNew(() => this.UpdateProductConfigurationData(productConfiguration)).Unwrap());
+                }
+
+                if (Task.WhenAll(saves).Result.Contains(false))
+                {
+                    return;
                 }
 
                 this.databaseService.LogProductConfigurationsUpdate(ServiceStatus.Ok.ToString(), string.Empty, assemblyVersion);
@@ -98,10 +105,9 @@ namespace Jaltelio.Performance.PerformanceService.Managers
         }
 
         /// <summary>
-        /// async void: exceptions here are not observed by GetUpdatedConfigurations, so they are
-        /// written to the log.
+        /// True when the configuration is saved; exceptions are written to the log and give false.
         /// </summary>
-        private async void UpdateProductConfigurationData(ProductConfiguration productConfiguration)
+        private async Task<bool> UpdateProductConfigurationData(ProductConfiguration productConfiguration)
         {
             try
             {
@@ -116,12 +122,16 @@ namespace Jaltelio.Performance.PerformanceService.Managers
                     {
                         this.databaseService.UpdateProductConfiguration(productConfiguration.Replacing.Value, productConfiguration.ProductConfigurationId, 4);
                     }
+
+                    return true;
                 }
             }
             catch (Exception e)
             {
                 this.databaseService.AddLog("Error", $"{e.Message}:{e.StackTrace}");
             }
+
+            return false;
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using Jaltelio.Performance.PerformanceService.Models;
 namespace Jaltelio.Performance.PerformanceService.Managers
 {
     using System;
+    using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
 
@@ -48,20 +49,22 @@ namespace Jaltelio.Performance.PerformanceService.Managers
                 if (!string.IsNullOrEmpty(updateLog.AssemblyFileVersion) && updateLog.AssemblyFileVersion != version)
                 {
                     //error
-                    this.databaseService.LogProductConfigurationsUpdate(ServiceStatus.Error.ToString(), "The service needs to be updated immediately.", version);
+                    this.databaseService.LogProductConfigurationsUpdate(ServiceStatus.Error.ToString(), "The service needs to be updated immediately.", updateLog.AssemblyFileVersion);
                     return;
                 }
 
+                var downloads = new List<Task<bool>>();
                 foreach (var productConfiguration in productConfigurationIds)
                 {
-                    // Downloads are fire-and-forget, so the Ok entry below is written before they
-                    // finish, and their failures are not caught here.
-                    Task.Factory.StartNew(() =>
+                    // The Ok entry below is written only when every download is stored, so a failed
+                    // one is requested again on the next update.
+                    downloads.Add(Task.Factory.StartNew(() =>
                     {
-                        this.UpdateProductConfigurationData (productConfiguration);
-                    });
+                        return this.UpdateProductConfigurationData (productConfiguration);
+                    }).Unwrap());
                 }
 
+                if (Task.WhenAll(downloads).Result.Contains(false)) return;
                 this.databaseService.LogProductConfigurationsUpdate(ServiceStatus.Ok.ToString(), string.Empty, version);
             }
             catch (Exception e)
@@ -102,9 +105,9 @@ namespace Jaltelio.Performance.PerformanceService.Managers
         }
 
         /// <summary>
-        /// async void: exceptions here cannot be observed by GetUpdatedConfigurations.
+        /// True when the configuration is stored; failures are logged and give false.
         /// </summary>
-        private async void UpdateProductConfigurationData(ProductConfiguration productConfiguration)
+        private async Task<bool> UpdateProductConfigurationData(ProductConfiguration productConfiguration)
         {
             try
             {
@@ -118,12 +121,15 @@ namespace Jaltelio.Performance.PerformanceService.Managers
                     {
                         this.databaseService.UpdateProductConfiguration(productConfiguration.Replacing.Value, productConfiguration.ProductConfigurationId, 4);
                     }
+                    return true;
                 }
             }
             catch (Exception e)
             {
                 this.databaseService.AddLog("Error", e.Message + ":" + e.StackTrace);
             }
+
+            return false;
         }
 
         private string GetProductConfigurationAssemblyFileVersion(int id)
