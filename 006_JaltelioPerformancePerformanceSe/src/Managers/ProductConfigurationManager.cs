@@ -58,7 +58,7 @@ namespace Jaltelio.Performance.PerformanceService.Managers
                 {
                     // The Ok entry below is written only when every save succeeds, so a failed one
                     // is requested again on the next tick.
-                    saves.Add(Task.Factory.StartNew(() => this.UpdateProductConfigurationData(productConfiguration)).Unwrap());
+                    saves.Add(this.UpdateProductConfigurationData(productConfiguration));
                 }
 
                 if (Task.WhenAll(saves).Result.Contains(false))

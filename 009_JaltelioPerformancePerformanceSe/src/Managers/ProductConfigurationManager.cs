@@ -58,10 +58,7 @@ namespace Jaltelio.Performance.PerformanceService.Managers
                 {
                     // The Ok entry below is written only when every download is stored, so a failed
                     // one is requested again on the next update.
-                    downloads.Add(Task.Factory.StartNew(() =>
-                    {
-                        return this.UpdateProductConfigurationData (productConfiguration);
-                    }).Unwrap());
+                    downloads.Add(this.UpdateProductConfigurationData (productConfiguration));
                 }
 
                 if (Task.WhenAll(downloads).Result.Contains(false)) return;
